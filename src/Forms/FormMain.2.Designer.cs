@@ -2,24 +2,6 @@ namespace SA_A1_FileConverter.Forms
 {
     partial class FormMain
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
@@ -131,7 +113,7 @@ namespace SA_A1_FileConverter.Forms
             this.buttonConvert = new System.Windows.Forms.Button();
             this.buttonListDelete = new System.Windows.Forms.Button();
             this.labelFileList = new System.Windows.Forms.Label();
-            this.listViewConverterFile = new SA_A1_FileConverter.ConvertFileListView();
+            this.listViewConverterFile = new SA_A1_FileConverter.Forms.ConvertFileListView();
             this.columnHeaderCheckBox = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderProductName = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderAmpUnit = new System.Windows.Forms.ColumnHeader();

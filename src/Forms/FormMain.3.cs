@@ -1062,7 +1062,7 @@ namespace SA_A1_FileConverter.Forms
         private String ShowFolderSelectDialog(bool showNewFolderButton, String defaultFolder)
         {
             String selectedPath = null;
-            using (FolderBrowserDialogEx folderBrowserDialog = new FolderBrowserDialogEx())
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
                 folderBrowserDialog.Description = Properties.Resources.DialogMessage_SelectFolder;
                 folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;

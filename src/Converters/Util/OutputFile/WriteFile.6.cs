@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SA_A1_FileConverter.Properties;
 using SA_A1_FileConverter.Converters.Va;
-using SA_A1_FileConverter.Converters.Va.Functions;
 
 namespace SA_A1_FileConverter.Converters.Util.OutputFile
 {

@@ -1,14 +1,7 @@
 namespace SA_A1_FileConverter.Converters.Util.OutputFile
 {
-    internal class WriteFile
+    internal partial class WriteFile
     {
-        /// <summary>
-        /// This culture formats every numeric value written here, so it decides the decimal
-        /// separator in those fields.
-        /// </summary>
-        private System.Globalization.CultureInfo cultureInfo;
-        private SA_A1_FileConverter.Properties.Settings mSettings;
-
         #region Output VM Setting
 
         /// <summary>
