@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SA_A1_FileConverter.Forms;
+using SA_A1_FileConverter.Properties;
+using Xunit;
+
+namespace MeasurementFileConverter.Tests
+{
+    public class FormSettingsTests
+    {
+        private static void Choose(Control dialog, params string[] texts)
+        {
+            foreach (string text in texts)
+            {
+                Descendants(dialog).OfType<RadioButton>().First(r => r.Text == text).Checked = true;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Descendants(child)) yield return grandchild;
+            }
+        }
+
+        [Fact]
+        public void TabSeparatedWithDecimalCommaReachesTheOutputAndTheList()
+        {
+            using (Program p = new Program())
+            {
+                p.Add(ConvertTests.RtLong().Save(p.InFolder, "RT_Long_A1-06_20221112_141359_0059.bin"));
+                var shown = p.OnDialog<FormSettings>(dialog =>
+                {
+                    Choose(dialog, Resources.SettingDateFormatItmeLabel_Type3, Resources.SettingFileFormatItmeLabel_TSV_Comma);
+                    Descendants(dialog).OfType<Button>().First(c => c.Text == Resources.ButtonName_OK).PerformClick();
+                });
+                p.Call("SettingsFormDisplay");
+                Assert.Equal(1, shown());
+                Assert.Equal("12/11/2022 14:13:59,0", p.List.Items[0].SubItems[8].Text);
+
+                p.Convert();
+                string[] leq = p.Output("A1-06_20221112_141359_0059_RT_Long_1ch_Leq.txt");
+                Assert.Equal("Version\t1", leq[1]);
+                Assert.StartsWith("12/11/2022\t14:13:59,0\t00d 00:00:01,0\t65,0\t30,0\t30,1\t", leq[8]);
+                Assert.Contains("Start Time=2022-11-12_14:13:59,0", p.Output("A1-06_20221112_141359_0059_RT_Long.txt"));
+            }
+        }
+
+        [Fact]
+        public void CancelKeepsTheOutputChoices()
+        {
+            using (Program p = new Program())
+            {
+                var shown = p.OnDialog<FormSettings>(dialog =>
+                {
+                    Choose(dialog, Resources.SettingFileFormatItmeLabel_TSV_Dot);
+                    Descendants(dialog).OfType<Button>().First(c => c.Text == Resources.ButtonName_Cancel).PerformClick();
+                });
+                p.Call("SettingsFormDisplay");
+                Assert.Equal(1, shown());
+                Assert.Equal(",", Settings.Default.OutputSetting_OutputFileFormatDelimiter);
+                Assert.Equal("csv", Settings.Default.OutputSetting_OutputFileFormatExtension);
+            }
+        }
+
+        [Fact]
+        public void InitializeAsksThenRestoresTheSectionDefaults()
+        {
+            using (Program p = new Program())
+            {
+                Settings.Default.RTSetting_TShort_Lp = false;
+                Settings.Default.FTSetting_dB = true;
+                p.Form.InitializeRTSetting();
+                FormSettings settings = null;
+                var handled = p.OnDialog<Form>(dialog =>
+                {
+                    if (dialog is FormSettings)
+                    {
+                        // The click opens a message box, so it runs after this timer tick returns.
+                        settings = (FormSettings)dialog;
+                        Descendants(dialog).OfType<TabControl>().First().SelectedIndex = 1;
+                        dialog.BeginInvoke((Action)Descendants(dialog).OfType<Button>().First(c => c.Text == Resources.ButtonName_Initialize).PerformClick);
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                        settings.BeginInvoke((Action)Descendants(settings).OfType<Button>().First(c => c.Text == Resources.ButtonName_OK).PerformClick);
+                    }
+                });
+                p.Call("SettingsFormDisplay");
+                Assert.Equal(2, handled());
+                Assert.True(Settings.Default.RTSetting_TShort_Lp);
+                Assert.True(p.Get<CheckBox>("checkBoxTShortLp").Checked);
+                Assert.True(Settings.Default.FTSetting_dB);
+            }
+        }
+    }
+}
