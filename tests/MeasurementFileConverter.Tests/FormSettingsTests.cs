@@ -31,7 +31,7 @@ namespace MeasurementFileConverter.Tests
         {
             using (Program p = new Program())
             {
-                p.Add(ConvertTests.RtLong().Save(p.InFolder, "RT_Long_A1-06_20221112_141359_0059.bin"));
+                p.Add(ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName));
                 var shown = p.OnDialog<FormSettings>(dialog =>
                 {
                     Choose(dialog, Resources.SettingDateFormatItmeLabel_Type3, Resources.SettingFileFormatItmeLabel_TSV_Comma);

@@ -25,9 +25,9 @@ namespace MeasurementFileConverter.Tests
         public readonly string InFolder = NewFolder();
         public readonly string OutFolder = NewFolder();
 
-        public Program()
+        public Program(bool defaults = true)
         {
-            Settings.Default.Reset();
+            if (defaults) Settings.Default.Reset();
             Form = new FormMain(new string[0]);
         }
 
