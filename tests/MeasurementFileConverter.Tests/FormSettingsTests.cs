@@ -31,7 +31,7 @@ namespace MeasurementFileConverter.Tests
         {
             using (Program p = new Program())
             {
-                p.Add(ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName));
+                p.Add(ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName), ConvertTests.FtPws().Save(p.InFolder, ConvertTests.FtPwsName));
                 var shown = p.OnDialog<FormSettings>(dialog =>
                 {
                     Choose(dialog, Resources.SettingDateFormatItmeLabel_Type3, Resources.SettingFileFormatItmeLabel_TSV_Comma);
@@ -41,8 +41,13 @@ namespace MeasurementFileConverter.Tests
                 Assert.Equal(1, shown());
                 Assert.Equal("12/11/2022 14:13:59,0", p.List.Items[0].SubItems[8].Text);
 
+                // Data and settings of a file no longer share a name: nothing asks to overwrite.
+                var asked = p.Answer("buttonYes", false);
                 p.Convert();
-                string[] leq = p.Output("A1-06_20221112_141359_0059_RT_Long_1ch_Leq.txt");
+                Assert.Equal(0, asked());
+                Assert.Contains("[FFT Analysis Settings]", p.Output(ConvertTests.FtPwsOut + ".txt"));
+                Assert.Contains("Analysis Type\tPower Spectrum", p.Output(ConvertTests.FtPwsOut + ".tsv"));
+                string[] leq = p.Output("A1-06_20221112_141359_0059_RT_Long_1ch_Leq.tsv");
                 Assert.Equal("Version\t1", leq[1]);
                 Assert.StartsWith("12/11/2022\t14:13:59,0\t00d 00:00:01,0\t65,0\t30,0\t30,1\t", leq[8]);
                 Assert.Contains("Start Time=2022-11-12_14:13:59,0", p.Output("A1-06_20221112_141359_0059_RT_Long.txt"));
