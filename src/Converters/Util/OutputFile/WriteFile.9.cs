@@ -251,7 +251,12 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 double[] valuePerVolts = new double[shareChunk.vaPhysicalChSettings.Length];
                 for (int j = 0; j < dbReferences.Length; j++)
                 {
-                    VaPhysicalChSettings physicalSettings = shareChunk.vaPhysicalChSettings[j];
+                    // Each logical channel takes the tables of its physical channel (1-based).
+                    if (InvalidValue.IsInvalid(shareChunk.vaLogicalChSettings[j].PhysicalChNumber))
+                    {
+                        continue;
+                    }
+                    VaPhysicalChSettings physicalSettings = shareChunk.vaPhysicalChSettings[shareChunk.vaLogicalChSettings[j].PhysicalChNumber - 1];
                     softwareRanges[j] = SoftwareRange.ValueOf(physicalSettings.ChxInputRange);
                     dbReferences[j] = physicalSettings.ChxZeroDbReferenceAcc;
                     valuePerVolts[j] = physicalSettings.ChxValuePerVoltAcc;
@@ -465,8 +470,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 {
                     VmDataPerSample sample = vmData.VmDataPerSample[d];
                     // chData is indexed the same way, by count of enabled channels (dataVmIndex).
-                    // The raw channel index dataCh is what goes to util, because util's
-                    // per-channel ranges are set from the physical channel arrays.
+                    // The logical channel index dataCh is what goes to util, because util's
+                    // per-channel ranges are set per logical channel through its physical one.
                     VmDataPerSamplePerCh[] chData = vmData.VmDataPerSamplePerCh[d];
                     // Each sample is placed 100 ticks of startTime later than the one before, so
                     // sample 3 is stamped at startTime + 300. The unit of a tick depends on
