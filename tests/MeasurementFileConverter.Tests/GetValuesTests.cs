@@ -23,7 +23,7 @@ namespace MeasurementFileConverter.Tests
         [Fact]
         public void DatesFollowTheOutputFormatAndDelimiter()
         {
-            Settings.Default.Reset();
+            Program.ResetSettings();
             CommonShareChunk chunk = new CommonShareChunk { StartTime = BinFile.StartTime + 300 };
             Assert.Equal("2022/11/12 14:13:59.3", chunk.StartTimeToString());
             Assert.Equal("1.0E-06", GetValues.GetExponent(1e-6));
@@ -34,7 +34,7 @@ namespace MeasurementFileConverter.Tests
             Assert.Equal("12/11/2022 14:13:59,3", chunk.StartTimeToString());
             Assert.Equal("1,0E-06", GetValues.GetExponent(1e-6));
             Assert.Equal("90,5", GetValues.GetDoubleData(90.5));
-            Settings.Default.Reset();
+            Program.ResetSettings();
         }
 
         [Fact]

@@ -27,8 +27,16 @@ namespace MeasurementFileConverter.Tests
 
         public Program(bool defaults = true)
         {
-            if (defaults) Settings.Default.Reset();
+            if (defaults) ResetSettings();
             Form = new FormMain(new string[0]);
+        }
+
+        /// <summary>Puts every setting back to its default, stored values of an earlier run too.</summary>
+        public static void ResetSettings()
+        {
+            // Mono's Reset puts back only the values that this run has already read.
+            string read = Settings.Default.OutputSetting_OutputFileDate;
+            Settings.Default.Reset();
         }
 
         public static string NewFolder()
