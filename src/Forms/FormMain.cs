@@ -209,16 +209,12 @@ namespace SA_A1_FileConverter.Forms
             //コマンドライン起動時
             if (args.Length != 0)
             {
-                // ItemCheck is detached while command-line files are added, so checks made during
-                // loading do not update the count label or the all-select box one item at a time.
-                listViewConverterFile.ItemCheck -= ConverterFileListView_ItemCheck;
                 ListviewFileDisplay(args);
 
                 if (listViewConverterFile.Items.Count > 0)
                 {
                     labelCoverListView.Visible = false;
                 }
-                listViewConverterFile.ItemCheck += ConverterFileListView_ItemCheck;
             }
 
             // The language combo box handler is detached while its index is set from settings, so

@@ -1,7 +1,9 @@
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using SA_A1_FileConverter.Forms;
 using SA_A1_FileConverter.Properties;
 using Xunit;
 
@@ -73,6 +75,26 @@ namespace MeasurementFileConverter.Tests
                 p.Call("ListDeleteButton_Click", p.List, System.EventArgs.Empty);
                 Assert.Single(p.List.Items);
                 Assert.Equal("0 / 1", p.Get<Label>("labelListCount").Text);
+            }
+        }
+
+        [Fact]
+        public void AllTicksEveryRowAfterACommandLineStart()
+        {
+            using (Program p = new Program())
+            {
+                string[] args = { ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName), ConvertTests.FtPws().Save(p.InFolder, ConvertTests.FtPwsName) };
+                p.Form.Dispose();
+                p.Form = new FormMain(args);
+                CheckBox all = p.Get<CheckBox>("mCheckBoxAll");
+                // The read runs in the background and ends on this thread.
+                for (int i = 0; i < 100 && !all.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal(2, p.List.Items.Count);
+                all.Checked = false;
+                all.Checked = true;
+                Assert.Equal(2, p.List.CheckedItems.Count);
+                all.Checked = false;
+                Assert.Empty(p.List.CheckedItems);
             }
         }
 

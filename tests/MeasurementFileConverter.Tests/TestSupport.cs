@@ -21,7 +21,7 @@ namespace MeasurementFileConverter.Tests
     /// </summary>
     internal sealed class Program : IDisposable
     {
-        public readonly FormMain Form;
+        public FormMain Form;
         public readonly string InFolder = NewFolder();
         public readonly string OutFolder = NewFolder();
 
