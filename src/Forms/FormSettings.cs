@@ -22,11 +22,34 @@ namespace SA_A1_FileConverter.Forms
         private GroupBox groupBoxFileFormat;
         private Button buttonOk;
         private Button buttonCancel;
+        private string mListDateFormat;
 
         public FormSettings()
         {
             this.InitializeComponent();
             this.SelectOutputSetting();
+            this.mListDateFormat = this.ListDateFormat();
+        }
+
+        /// <summary>
+        /// The format of the main form's Start Date column under the stored output settings.
+        /// </summary>
+        private string ListDateFormat()
+        {
+            return this.mSettings.OutputSetting_OutputFileDate + " HH:mm:ss" + this.mSettings.OutputSetting_OutputFileFormatDecimalDelimiter + "f";
+        }
+
+        /// <summary>
+        /// The main form updates the list's dates only after OK; when an Initialize has already
+        /// stored other output settings, any other end brings the dates to them here.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK && !this.ListDateFormat().Equals(this.mListDateFormat))
+            {
+                ((FormMain) this.Owner).UpdateConvertFileListViewDateTime(this.mListDateFormat, this.ListDateFormat());
+            }
+            base.OnFormClosed(e);
         }
 
         /// <summary>

@@ -102,5 +102,41 @@ namespace MeasurementFileConverter.Tests
                 Assert.True(Settings.Default.FTSetting_dB);
             }
         }
+
+        [Fact]
+        public void InitializeThenCancelBringsTheListDatesToTheDefaultFormat()
+        {
+            using (Program p = new Program())
+            {
+                Settings.Default.OutputSetting_OutputFileDate = Resources.SettingDateFormatItme_Type2;
+                p.Add(ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName));
+                var handled = p.OnDialog<Form>(dialog =>
+                {
+                    if (dialog is FormSettings)
+                    {
+                        Descendants(dialog).OfType<TabControl>().First().SelectedIndex = 1;
+                        // The fifth Initialize button puts back the output settings; its click returns once the question is answered.
+                        Button[] buttons = Descendants(dialog).OfType<Button>().ToArray();
+                        dialog.BeginInvoke((Action)(() =>
+                        {
+                            buttons.Where(c => c.Text == Resources.ButtonName_Initialize).ElementAt(4).PerformClick();
+                            buttons.First(c => c.Text == Resources.ButtonName_Cancel).PerformClick();
+                        }));
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.Yes;
+                    }
+                });
+                p.Call("SettingsFormDisplay");
+                Assert.Equal(2, handled());
+                Assert.Equal("2022/11/12 14:13:59.0", p.List.Items[0].SubItems[8].Text);
+
+                var shown = p.OnDialog<FormSettings>(dialog => Descendants(dialog).OfType<Button>().First(c => c.Text == Resources.ButtonName_OK).PerformClick());
+                p.Call("SettingsFormDisplay");
+                Assert.Equal(1, shown());
+                Assert.Equal("2022/11/12 14:13:59.0", p.List.Items[0].SubItems[8].Text);
+            }
+        }
     }
 }
