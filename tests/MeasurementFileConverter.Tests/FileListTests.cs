@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using SA_A1_FileConverter.Forms;
 using SA_A1_FileConverter.Properties;
@@ -87,8 +86,7 @@ namespace MeasurementFileConverter.Tests
                 p.Form.Dispose();
                 p.Form = new FormMain(args);
                 CheckBox all = p.Get<CheckBox>("mCheckBoxAll");
-                // The read runs in the background and ends on this thread.
-                for (int i = 0; i < 100 && !all.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Program.Until(() => all.Enabled);
                 Assert.Equal(2, p.List.Items.Count);
                 all.Checked = false;
                 all.Checked = true;

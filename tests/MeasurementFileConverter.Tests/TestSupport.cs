@@ -82,6 +82,16 @@ namespace MeasurementFileConverter.Tests
             return File.ReadAllLines(Path.Combine(OutFolder, name));
         }
 
+        /// <summary>Runs this thread's messages, where a background worker ends, until done or five seconds have passed.</summary>
+        public static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         /// <summary>Handles each shown dialog of type T once; returns the count handled.</summary>
         public Func<int> OnDialog<T>(Action<T> handle) where T : Form
         {
