@@ -14,8 +14,8 @@ namespace SA_A1_FileConverter.Converters.Ft {
         public bool ErrorCheckFftSettingsChunkChunkId(byte[] chkByte)
         {
             // Returns true when the four id bytes do not match the expected settings-chunk id, so
-            // true means "error". The caller must pass at least four bytes.
-            if (chkByte[0] == 70 && chkByte[1] == 83 && chkByte[2] == 69 && chkByte[3] == 84)
+            // true means "error". Fewer than four bytes, as at the end of the file, are an error.
+            if (chkByte.Length >= 4 && chkByte[0] == 70 && chkByte[1] == 83 && chkByte[2] == 69 && chkByte[3] == 84)
             {
                 return false;
             }

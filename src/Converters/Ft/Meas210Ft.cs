@@ -41,7 +41,7 @@ namespace SA_A1_FileConverter.Converters.Ft
         public short ResponseChannelDifferentialIntegral;
         /// <summary>
         /// PoaLowerFrequency and PoaUpperFrequency are counts of frequency-resolution steps, with
-        /// -32768 meaning no value.
+        /// -1 (0xFFFF) meaning no value.
         /// </summary>
         public short PoaLowerFrequency;
         public short PoaUpperFrequency;
@@ -63,8 +63,8 @@ namespace SA_A1_FileConverter.Converters.Ft
         {
             String strPoaLowerFrequency = "";
 
-            // -32768 is the signed reading of the 0xFFFF marker, because the field is a short.
-            if (PoaLowerFrequency == -32768)
+            // -1 is the signed reading of the 0xFFFF marker, because the field is a short.
+            if (PoaLowerFrequency == -1)
             {
                 strPoaLowerFrequency = "";
             }
@@ -95,8 +95,8 @@ namespace SA_A1_FileConverter.Converters.Ft
         {
             String strPoaUpperFrequency = "";
 
-            // -32768 is the signed reading of the 0xFFFF marker.
-            if (PoaUpperFrequency == -32768)
+            // -1 is the signed reading of the 0xFFFF marker.
+            if (PoaUpperFrequency == -1)
             {
                 strPoaUpperFrequency = "";
             }

@@ -202,9 +202,9 @@ namespace SA_A1_FileConverter.Converters.Rt
                 if (shareChunk.octaveSettingChunk.DataType == (short)Convert_210.DataTypeShortOrLong.DATA_TYPE_TSHORT)
                 {
                     Int32 junkCount;
-                    // Int32.MinValue in StoreInterval is handled as a single record and is not
-                    // divided by.
-                    if (shareChunk.octaveSettingChunk.StoreInterval == Int32.MinValue)
+                    // Int32.MinValue or 0 in StoreInterval is handled as a single record and is
+                    // not divided by.
+                    if (shareChunk.octaveSettingChunk.StoreInterval == Int32.MinValue || shareChunk.octaveSettingChunk.StoreInterval == 0)
                     {
                         junkCount = 1;
                     }

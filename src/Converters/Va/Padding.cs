@@ -231,12 +231,12 @@ namespace SA_A1_FileConverter.Converters.Va
         /// </summary>
         public string ChxAccUnitToString()
         {
-            return AccUnit.ValueOf(ChxAccRmsEq).Text;
+            return AccUnit.ValueOf(ChxAccUnit).Text;
         }
 
         public string ChxAccRmsEqToString()
         {
-            return RmsEq.ValueOf(ChxAccUnit).Text;
+            return RmsEq.ValueOf(ChxAccRmsEq).Text;
         }
 
         public string ChxVelUnitToString()

@@ -923,10 +923,10 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     valuePOA = convertPoaValue(ref shareChunk, fftData.real.FilterPOA);
                                 }
 
-                                // -32768 in either POA bound means the band is not set. In that
-                                // case neither OA nor POA is reported.
-                                if (!Object.Equals(shareChunk.fftSettingsChunk.PoaLowerFrequency, (short)-32768) &&
-                                    !Object.Equals(shareChunk.fftSettingsChunk.PoaUpperFrequency, (short)-32768))
+                                // -1 (0xFFFF) in either POA bound means the band is not set. In
+                                // that case neither OA nor POA is reported.
+                                if (!Object.Equals(shareChunk.fftSettingsChunk.PoaLowerFrequency, (short)-1) &&
+                                    !Object.Equals(shareChunk.fftSettingsChunk.PoaUpperFrequency, (short)-1))
                                 {
                                     // The band covers everything from the first line (1 *
                                     // deltaTime) up to the full measurement range. In that case
@@ -1060,86 +1060,90 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                 break;
                             }
                             ShowCheckOverWriteMessage(fileName);
-                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 ||
-                                mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
                             {
                                 break;
                             }
                         }
 
-                        try
+                        // Result 2 skips only the existing amplitude file.
+                        if (!File.Exists(shareChunk.convertSaveFolder + "\\" + fileName) ||
+                            mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
                         {
-                            mCreateFileList.Add(fileName);
-                            mFileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
-                            mStreamWriter = new StreamWriter(mFileStream, new UTF8Encoding(true));
-
-                            // Amplitude files have no "[Common Settings]" section, unlike the
-                            // power spectrum and coherence file.
-                            mStreamWriter.WriteLine("[Output Setting]");
-                            mStreamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
-                            mStreamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
-                            mStreamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
-                            mStreamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
-                            mStreamWriter.WriteLine("");
-
-                            mStreamWriter.WriteLine("[Data]");
-                            mStreamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
-                            mStreamWriter.WriteLine("");
-
-                            mStreamWriter.WriteLine("Line Data");
-                            mStreamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
-
-                            if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 1)
+                            try
                             {
-                                for (int i = 0; i < lineCount; i++)
+                                mCreateFileList.Add(fileName);
+                                mFileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
+                                mStreamWriter = new StreamWriter(mFileStream, new UTF8Encoding(true));
+
+                                // Amplitude files have no "[Common Settings]" section, unlike the
+                                // power spectrum and coherence file.
+                                mStreamWriter.WriteLine("[Output Setting]");
+                                mStreamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
+                                mStreamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
+                                mStreamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
+                                mStreamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
+                                mStreamWriter.WriteLine("");
+
+                                mStreamWriter.WriteLine("[Data]");
+                                mStreamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
+                                mStreamWriter.WriteLine("");
+
+                                mStreamWriter.WriteLine("Line Data");
+                                mStreamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
+
+                                if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 1)
                                 {
-                                    // Amplitude files read the magnitude array, not the real array
-                                    // used in case 1.
-                                    double valueRe = convertCrossSpectrum(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i], (deltaTime * i));
-                                    mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                    for (int i = 0; i < lineCount; i++)
+                                    {
+                                        // Amplitude files read the magnitude array, not the real array
+                                        // used in case 1.
+                                        double valueRe = convertCrossSpectrum(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i], (deltaTime * i));
+                                        mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                    }
                                 }
+                                else if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 3)
+                                {
+                                    for (int i = 0; i < lineCount; i++)
+                                    {
+                                        double valueRe = convertTransferFunction(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i]);
+                                        mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                    }
+                                }
+
+                                mStreamWriter.Flush();
+
                             }
-                            else if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 3)
+                            catch (UnauthorizedAccessException)
                             {
-                                for (int i = 0; i < lineCount; i++)
-                                {
-                                    double valueRe = convertTransferFunction(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i]);
-                                    mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
-                                }
+                                shareChunk.errorCord = 64;
                             }
-
-                            mStreamWriter.Flush();
-
-                        }
-                        catch (UnauthorizedAccessException)
-                        {
-                            shareChunk.errorCord = 64;
-                        }
-                        catch (DriveNotFoundException)
-                        {
-                            shareChunk.errorCord = 64;
-                        }
-                        catch (FileNotFoundException)
-                        {
-                            shareChunk.errorCord = 1;
-                        }
-                        catch (IOException e)
-                        {
-                            CheckIOExceptionError(e);
-                            shareChunk.errorCord = 128;
-                        }
-                        catch (System.IO.IsolatedStorage.IsolatedStorageException)
-                        {
-                            shareChunk.errorCord = 128;
-                        }
-                        catch (InvalidCastException)
-                        {
-                            shareChunk.errorCord = 128;
-                        }
-                        finally
-                        {
-                            CloseQuietly(mStreamWriter);
-                            CloseQuietly(mFileStream);
+                            catch (DriveNotFoundException)
+                            {
+                                shareChunk.errorCord = 64;
+                            }
+                            catch (FileNotFoundException)
+                            {
+                                shareChunk.errorCord = 1;
+                            }
+                            catch (IOException e)
+                            {
+                                CheckIOExceptionError(e);
+                                shareChunk.errorCord = 128;
+                            }
+                            catch (System.IO.IsolatedStorage.IsolatedStorageException)
+                            {
+                                shareChunk.errorCord = 128;
+                            }
+                            catch (InvalidCastException)
+                            {
+                                shareChunk.errorCord = 128;
+                            }
+                            finally
+                            {
+                                CloseQuietly(mStreamWriter);
+                                CloseQuietly(mFileStream);
+                            }
                         }
 
                         // Prompt result 3 also stops the phase file, even after the amplitude file

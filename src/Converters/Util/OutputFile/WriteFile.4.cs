@@ -53,7 +53,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     }
 
                     //ここでファイルチェック
-                    if (mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                    if (!File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
                     {
                         //本体のファイルを読むためのストリーム
                         sr = new StreamReader(shareChunk.filePath, System.Text.Encoding.GetEncoding("UTF-8"));
@@ -64,7 +64,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // The second field of the log holds a raw tick count; the text between the
                         // first and second comma is replaced by a formatted local time. If either
                         // comma is missing, IndexOf returns -1 and Substring or Parse throws, and
-                        // no catch below handles that.
+                        // the log is reported as broken.
                         int cnt2 = readData.IndexOf(",", cnt + 1);
                         //最初の時刻
                         string Time = GetValues.getDateTime(Int64.Parse(readData.Substring(cnt + 1, cnt2 - cnt - 1))).ToString(Properties.Settings.Default.OutputSetting_OutputFileDate + " HH:mm:ss.f");
@@ -142,6 +142,18 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 catch (InvalidCastException)
                 {
                     shareChunk.errorCord = 0x0080;
+                }
+                catch (ArgumentException)
+                {
+                    shareChunk.errorCord = 0x0004;
+                }
+                catch (FormatException)
+                {
+                    shareChunk.errorCord = 0x0004;
+                }
+                catch (OverflowException)
+                {
+                    shareChunk.errorCord = 0x0004;
                 }
                 finally
                 {

@@ -341,6 +341,9 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         streamWriter.WriteLine(frqValue);
                     }
                 }
+                // Flush inside the try, so a write failure is caught here and reported through
+                // errorCord.
+                streamWriter.Flush();
             }
             catch (UnauthorizedAccessException)
             {

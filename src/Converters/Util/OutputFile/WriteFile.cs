@@ -239,8 +239,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
                         {
                             // No To All ends the whole debug loop here, before any file of this
-                            // pass is written.
-                            return;
+                            // pass is written; the user's settings are still restored below.
+                            break;
                         }
                     }
 
@@ -321,7 +321,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // answer stored in the meantime stops the loop before OutputFftData runs.
                         if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
                         {
-                            return;
+                            break;
                         }
                     }
 
