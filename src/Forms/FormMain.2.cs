@@ -83,17 +83,17 @@ namespace SA_A1_FileConverter.Forms
                 }
                 // The tab switches only for the exact combinations tested here; any other mix
                 // leaves the current tab selected.
-                if (RichFlag == false && FftFlag == true && VMFlag == false)
+                if (RichFlag == false && FftFlag == true && VMFlag == true)
                 {
                     // リングタブを表示
                     this.tabControlSettings.SelectedIndex = 0;
                 }
-                else if (RichFlag == true && FftFlag == false && VMFlag == false)
+                else if (RichFlag == true && FftFlag == false && VMFlag == true)
                 {
                     // FFTタブを表示
                     this.tabControlSettings.SelectedIndex = 1;
                 }
-                else if (RichFlag == false && FftFlag == false && VMFlag == true)
+                else if (RichFlag == true && FftFlag == true && VMFlag == false)
                 {
                     // 振動コントロールタブを表示
                     this.tabControlSettings.SelectedIndex = 2;
@@ -360,6 +360,12 @@ namespace SA_A1_FileConverter.Forms
         /// </summary>
         private void BackgroundWorkerReadFiles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A read that stopped on an exception is reported when the read ends.
+            if (e.Error != null)
+            {
+                mErrorMessage = Properties.Resources.ErrorMessage_FileWriteError;
+            }
+
             // イベント再登録
             this.listViewConverterFile.ItemCheck += this.ConverterFileListView_ItemCheck;
             this.listViewConverterFile.SelectedIndexChanged += this.ConverterFileListView_SelectedIndexChanged;
@@ -497,6 +503,8 @@ namespace SA_A1_FileConverter.Forms
                     // ファイルアクセス：I/O系エラー
                     catch (IOException)
                     {
+                        // The patched copy is closed first, so that it can be deleted.
+                        Converters.Util.OutputFile.WriteFile.CloseQuietly(fs);
                         try
                         {
                             if (File.Exists(shareChunk.filePath + ".bak"))
@@ -634,6 +642,8 @@ namespace SA_A1_FileConverter.Forms
                     // ファイルアクセス：I/O系エラー
                     catch (IOException)
                     {
+                        // The patched copy is closed first, so that it can be deleted.
+                        Converters.Util.OutputFile.WriteFile.CloseQuietly(fs);
                         try
                         {
                             if (File.Exists(shareChunk.filePath + ".bak"))

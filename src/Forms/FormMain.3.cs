@@ -1003,6 +1003,7 @@ namespace SA_A1_FileConverter.Forms
                 // フォームの表示処理
                 UpdateConvertFileListViewDateTime(beforeOutputFileFormatDecimalDelimiter, afterOutputFileFormatDecimalDelimiter);
             }
+            frmSetting.Dispose();
         }
 
         /// <summary>
@@ -1023,6 +1024,7 @@ namespace SA_A1_FileConverter.Forms
             FormAppVersion frmAppVersion = new FormAppVersion();
             frmAppVersion.StartPosition = FormStartPosition.CenterParent;
             frmAppVersion.ShowDialog();
+            frmAppVersion.Dispose();
         }
 
         /// <summary>

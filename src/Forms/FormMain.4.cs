@@ -414,7 +414,8 @@ namespace SA_A1_FileConverter.Forms
 			// always reads as finished.
 			this.progressBar.Value = this.listViewConverterFile.CheckedItems.Count * 3;
 			Thread.Sleep(500);
-			bool flag = false;
+			// A worker that stopped on an exception ends with the error message too.
+			bool flag = e.Error != null;
 			foreach (object current in this.listViewConverterFile.CheckedItems)
 			{
 				ListViewItem listViewItem = (ListViewItem)current;

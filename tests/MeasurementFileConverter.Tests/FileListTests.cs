@@ -63,7 +63,11 @@ namespace MeasurementFileConverter.Tests
                 p.Call("ConverterFileListView_ColumnClick", p.List, new ColumnClickEventArgs(0));
                 Assert.Equal("Data Type", p.List.Columns[4].Text);
 
+                TabControl tabs = p.Get<TabControl>("tabControlSettings");
+                tabs.SelectedIndex = 3;
                 p.Form.EndListviewFileDisplay();
+                // Ring and FFT files together leave the settings tab as it is.
+                Assert.Equal(3, tabs.SelectedIndex);
                 Assert.True(p.Get<CheckBox>("mCheckBoxAll").Checked);
                 p.Get<CheckBox>("mCheckBoxAll").Checked = false;
                 Assert.Empty(p.List.CheckedItems);
@@ -74,6 +78,29 @@ namespace MeasurementFileConverter.Tests
                 p.Call("ListDeleteButton_Click", p.List, System.EventArgs.Empty);
                 Assert.Single(p.List.Items);
                 Assert.Equal("0 / 1", p.Get<Label>("labelListCount").Text);
+            }
+        }
+
+        [Fact]
+        public void AReadThatFailsEndsWithAMessage()
+        {
+            using (Program p = new Program())
+            {
+                string rt = ConvertTests.RtLong().Save(p.InFolder, ConvertTests.RtLongName);
+                // A T-Short file from serial 597 on is checked against the time in its name, whose month 13 does not exist.
+                BinFile f = ConvertTests.Rt(0, 1, 48, 200);
+                f.W.Seek(58, SeekOrigin.Begin); f.W.Write((ushort)597); f.W.Seek(0, SeekOrigin.End);
+                string tShort = f.Save(p.InFolder, "RT_Short_A1-06_20221312_141359_0059.bin");
+                System.IntPtr window = p.Form.Handle;
+                TabControl tabs = p.Get<TabControl>("tabControlSettings");
+                tabs.SelectedIndex = 1;
+                var shown = p.OnDialog<Form>(dialog => dialog.DialogResult = DialogResult.OK);
+                p.Form.ListviewFileDisplay(new[] { rt, tShort });
+                Program.Until(() => p.Get<Button>("buttonConvert").Enabled);
+                Assert.Equal(1, shown());
+                Assert.Equal(new[] { ConvertTests.RtLongName }, Column(p, 6));
+                // Only ring files were read: their tab is shown.
+                Assert.Equal(0, tabs.SelectedIndex);
             }
         }
 
