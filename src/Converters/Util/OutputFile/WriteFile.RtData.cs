@@ -12,7 +12,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
     {
         public void OutputRtData(ShareChunk shareChunk, DataChunk dataChunk)
         {
-            string[] strArray1 = new string[0];
+            string[] quantityNames = new string[0];
 
             // The quantity list depends on the data type. Each enabled setting adds one name, and
             // the names are kept in a fixed order. That order decides the order in which files are
@@ -20,79 +20,79 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             switch (shareChunk.octaveSettingChunk.DataType)
             {
                 case (short)DataTypes.TShort:
-                    string strList = "";
+                    string shortQuantityList = "";
                     if (Settings.Default.RTSetting_TShort_Lp)
                     {
-                        strList += "Lp,";
+                        shortQuantityList += "Lp,";
                     }
                     if (Settings.Default.RTSetting_TShort_Leq)
                     {
-                        strList += "Leq,";
+                        shortQuantityList += "Leq,";
                     }
                     if (Settings.Default.RTSetting_TShort_Lmax)
                     {
-                        strList += "Lmax,";
+                        shortQuantityList += "Lmax,";
                     }
                     if (Settings.Default.RTSetting_TShort_Lmin)
                     {
-                        strList += "Lmin,";
+                        shortQuantityList += "Lmin,";
                     }
                     if (Settings.Default.RTSetting_TShort_Lpeak)
                     {
-                        strList += "Lpeak,";
+                        shortQuantityList += "Lpeak,";
                     }
                     // If no quantity is enabled for short-interval data, nothing is written at all
                     // and no channel is visited.
-                    if (string.IsNullOrEmpty(strList))
+                    if (string.IsNullOrEmpty(shortQuantityList))
                     {
                         return;
                     }
                     // Drops the trailing comma before splitting, so the split does not produce an
                     // empty last entry.
-                    strList = strList.Remove(strList.Length - 1);
-                    strArray1 = strList.Split(',');
+                    shortQuantityList = shortQuantityList.Remove(shortQuantityList.Length - 1);
+                    quantityNames = shortQuantityList.Split(',');
                     break;
                 // Long-interval data can also yield LE and five percentile quantities, LN1 to LN5.
                 // A single setting switches all five percentiles on or off together.
                 case (short)DataTypes.TLong:
-                    string strList1 = "";
+                    string longQuantityList = "";
                     if (Settings.Default.RTSetting_TLong_LE)
                     {
-                        strList1 += "LE,";
+                        longQuantityList += "LE,";
                     }
                     if (Settings.Default.RTSetting_TLong_Leq)
                     {
-                        strList1 += "Leq,";
+                        longQuantityList += "Leq,";
                     }
                     if (Settings.Default.RTSetting_TLong_Lmax)
                     {
-                        strList1 += "Lmax,";
+                        longQuantityList += "Lmax,";
                     }
                     if (Settings.Default.RTSetting_TLong_Lmin)
                     {
-                        strList1 += "Lmin,";
+                        longQuantityList += "Lmin,";
                     }
                     if (Settings.Default.RTSetting_TLong_Lpeak)
                     {
-                        strList1 += "Lpeak,";
+                        longQuantityList += "Lpeak,";
                     }
                     if (Settings.Default.RTSetting_TLong_LN)
                     {
                         // These five placeholders are turned into real names such as "L90" later,
                         // from each channel's percentile settings.
-                        strList1 += "LN1,LN2,LN3,LN4,LN5,";
+                        longQuantityList += "LN1,LN2,LN3,LN4,LN5,";
                     }
                     // If no quantity is enabled for long-interval data, nothing is written.
-                    if (string.IsNullOrEmpty(strList1))
+                    if (string.IsNullOrEmpty(longQuantityList))
                     {
                         return;
                     }
-                    strList1 = strList1.Remove(strList1.Length - 1);
-                    strArray1 = strList1.Split(',');
+                    longQuantityList = longQuantityList.Remove(longQuantityList.Length - 1);
+                    quantityNames = longQuantityList.Split(',');
                     break;
             }
 
-            if (strArray1 == null)
+            if (quantityNames == null)
             {
                 return;
             }
@@ -104,30 +104,30 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
             // Every equipped channel is checked, but only channels with the measure flag equal to
             // exactly 1 produce files.
-            for (int index1 = 0; index1 < shareChunk.commonShareChunk.UnitEquppedChannels; ++index1)
+            for (int channel = 0; channel < shareChunk.commonShareChunk.UnitEquppedChannels; ++channel)
             {
-                if (shareChunk.commonChannelChunk[index1].ChxMeasureEnabled != 1)
+                if (shareChunk.commonChannelChunk[channel].ChxMeasureEnabled != 1)
                 {
                     continue;
                 }
                 // The channel suffix uses the channel's own number, not the loop position. For
                 // example, ChxNumber 2 gives "2ch".
-                string str4 = shareChunk.commonChannelChunk[index1].ChxNumber + "ch";
+                string channelSuffix = shareChunk.commonChannelChunk[channel].ChxNumber + "ch";
 
-                foreach (string str5 in strArray1)
+                foreach (string quantity in quantityNames)
                 {
                     // The source file name must have at least six underscore-separated parts.
                     // Parts 2 to 5 come first, then parts 0 and 1. For example, "a_b_c_d_e_f"
                     // becomes "c_d_e_f_a_b_2ch_" before the quantity name is added.
-                    string[] strArray2 = shareChunk.fileName.Split('_');
-                    string str6 = strArray2[2] + "_" + strArray2[3] + "_" + strArray2[4] + "_" + strArray2[5] +
-                                  "_" + strArray2[0] + "_" + strArray2[1] + "_" + str4 + "_";
+                    string[] nameParts = shareChunk.fileName.Split('_');
+                    string fileName = nameParts[2] + "_" + nameParts[3] + "_" + nameParts[4] + "_" + nameParts[5] +
+                                  "_" + nameParts[0] + "_" + nameParts[1] + "_" + channelSuffix + "_";
 
-                    // str7 is the quantity label. It is used both in the output file name and on
-                    // the "Data Type" header line.
-                    string str7 = "";
+                    // The quantity label is used both in the output file name and on the "Data Type"
+                    // header line.
+                    string dataTypeLabel = "";
 
-                    switch (str5)
+                    switch (quantity)
                     {
                         case "LE":
                         case "Lp":
@@ -135,27 +135,27 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         case "Lmax":
                         case "Lmin":
                         case "Lpeak":
-                            str7 = str5;
+                            dataTypeLabel = quantity;
                             break;
                         // Percentile settings are held in tenths. For example, a setting of 50 is
                         // divided by 10 and labelled "L5".
                         case "LN1":
-                            str7 = str7 + "L" +
+                            dataTypeLabel = dataTypeLabel + "L" +
                                    (shareChunk.octaveChannelSettingChunk[index].SLMpercentile1 / 10)
                                        .ToString("##0");
                             break;
                         case "LN2":
-                            str7 = str7 + "L" +
+                            dataTypeLabel = dataTypeLabel + "L" +
                                    (shareChunk.octaveChannelSettingChunk[index].SLMpercentile2 / 10)
                                        .ToString("##0");
                             break;
                         case "LN3":
-                            str7 = str7 + "L" +
+                            dataTypeLabel = dataTypeLabel + "L" +
                                    (shareChunk.octaveChannelSettingChunk[index].SLMpercentile3 / 10)
                                        .ToString("##0");
                             break;
                         case "LN4":
-                            str7 = str7 + "L" +
+                            dataTypeLabel = dataTypeLabel + "L" +
                                    (shareChunk.octaveChannelSettingChunk[index].SLMpercentile4 / 10)
                                        .ToString("##0");
                             break;
@@ -165,36 +165,36 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         case "LN5":
                             if (shareChunk.octaveChannelSettingChunk[index].SLMpercentile5 % 10 == 0)
                             {
-                                str7 = str7 + "L" +
+                                dataTypeLabel = dataTypeLabel + "L" +
                                        (shareChunk.octaveChannelSettingChunk[index]
                                            .SLMpercentile5 / 10).ToString("##0");
                             }
                             else
                             {
-                                str7 = str7 + "L" +
+                                dataTypeLabel = dataTypeLabel + "L" +
                                        ((double)shareChunk.octaveChannelSettingChunk[index].SLMpercentile5 /
                                         10).ToString("##0.0", cultureInfo);
                             }
                             break;
                     }
-                    str6 = str6 + str7;
+                    fileName = fileName + dataTypeLabel;
 
-                    str6 = str6 + "." + mSettings.OutputSetting_OutputFileFormatExtension;
+                    fileName = fileName + "." + mSettings.OutputSetting_OutputFileFormatExtension;
 
                     // The overwrite question is only asked for a file that already exists on disk.
-                    if (File.Exists(shareChunk.convertSaveFolder + "\\" + str6))
+                    if (File.Exists(shareChunk.convertSaveFolder + "\\" + fileName))
                     {
                         // A name created earlier in this run is skipped without asking. This
                         // avoids prompting for, or overwriting, a file this conversion has just
                         // written.
-                        if (mCreateFileList.IndexOf(str6) >= 0)
+                        if (mCreateFileList.IndexOf(fileName) >= 0)
                         {
                             continue;
                         }
                         // Two percentile slots with the same setting produce the same file name.
                         // The later slot is skipped, so the first one's file is kept and no prompt
                         // is shown.
-                        switch (str5)
+                        switch (quantity)
                         {
                             case "LN2":
                                 if (shareChunk.octaveChannelSettingChunk[index].SLMpercentile1 ==
@@ -259,7 +259,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // The prompt stores the user's answer in the settings. A result of 2 or 3
                         // stops the whole conversion, including any remaining channels and
                         // quantities.
-                        ShowCheckOverWriteMessage(str6);
+                        ShowCheckOverWriteMessage(fileName);
                         if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 ||
                             mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
                         {
@@ -273,9 +273,9 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     {
                         // The name is recorded before the file is opened, so a failed open still
                         // counts as created for this run.
-                        mCreateFileList.Add(str6);
+                        mCreateFileList.Add(fileName);
                         // FileMode.Create truncates any existing file of the same name.
-                        newFile = new FileStream(shareChunk.convertSaveFolder + "\\" + str6, FileMode.Create,
+                        newFile = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create,
                                                  FileAccess.Write);
 
                         streamWriter = new StreamWriter(newFile);
@@ -284,16 +284,16 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                                shareChunk.typeChunk.FileRevision);
                         streamWriter.WriteLine();
                         streamWriter.WriteLine("[Output Setting]");
-                        streamWriter.WriteLine("Data Type" + fileFormatDelimiter + str7);
+                        streamWriter.WriteLine("Data Type" + fileFormatDelimiter + dataTypeLabel);
                         streamWriter.WriteLine();
                         streamWriter.WriteLine("[Data]");
 
                         // Lmin and Lpeak files hold only the overall value and the overload
                         // column, with no band columns.
-                        bool levelOnly = str5 == "Lmin" || str5 == "Lpeak";
-                        int num2 = 0;
-                        int num3 = 0;
-                        double[] numArray = new double[0];
+                        bool levelOnly = quantity == "Lmin" || quantity == "Lpeak";
+                        int upperIndex = 0;
+                        int lowerIndex = 0;
+                        double[] frequencies = new double[0];
 
                         // The short-interval header has one time column. The long-interval header
                         // has a start time and a measurement duration.
@@ -318,19 +318,19 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             switch (shareChunk.octaveChannelSettingChunk[index].OctaveMode)
                             {
                                 case (short)OctaveTypes.Octave1Band:
-                                    numArray = new double[]
+                                    frequencies = new double[]
                                         {
                                             0.5, 1, 2, 4, 8, 16, 31.5, 63, 125, 250, 500, 1000, 2000, 4000, 8000,
                                             16000
                                         };
-                                    // num2 and num3 are indexes into the frequency table, not
-                                    // frequencies. For example, upper 15 and lower 0 in the 1/1
-                                    // octave table keep every band from 0.5 to 16000.
-                                    num2 = Settings.Default.RTSetting_Octave1Band_Upper;
-                                    num3 = Settings.Default.RTSetting_Octave1Band_Lower;
+                                    // The upper and lower settings are indexes into the frequency
+                                    // table, not frequencies. For example, upper 15 and lower 0 in
+                                    // the 1/1 octave table keep every band from 0.5 to 16000.
+                                    upperIndex = Settings.Default.RTSetting_Octave1Band_Upper;
+                                    lowerIndex = Settings.Default.RTSetting_Octave1Band_Lower;
                                     break;
                                 case (short)OctaveTypes.Octave3Band:
-                                    numArray = new double[]
+                                    frequencies = new double[]
                                         {
                                             0.4, 0.5, 0.63, 0.8, 1, 1.25, 1.6, 2, 2.5, 3.15, 4,
                                             5, 6.3, 8, 10, 12.5, 16, 20, 25, 31.5, 40, 50,
@@ -338,24 +338,22 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                             630, 800, 1000, 1250, 1600, 2000, 2500, 3150, 4000,
                                             5000, 6300, 8000, 10000, 12500, 16000, 20000
                                         };
-                                    num2 = Settings.Default.RTSetting_Octave3Band_Upper;
-                                    num3 = Settings.Default.RTSetting_Octave3Band_Lower;
+                                    upperIndex = Settings.Default.RTSetting_Octave3Band_Upper;
+                                    lowerIndex = Settings.Default.RTSetting_Octave3Band_Lower;
                                     break;
                             }
 
-                            double[] numArray1 = numArray;
-
-                            foreach (var num4 in numArray1)
+                            foreach (var frequency in frequencies)
                             {
                                 // A band gets a column only if its frequency lies between the
                                 // lower and upper index entries. The sample loops below apply the
                                 // same test, so header and data columns stay aligned.
-                                if (num4 <= numArray[num2] && num4 >= numArray[num3])
+                                if (frequency <= frequencies[upperIndex] && frequency >= frequencies[lowerIndex])
                                 {
                                     // Frequencies print without trailing zeros in the shared
                                     // culture. For example, 31.5 stays "31.5" and 1000 prints as
                                     // "1000".
-                                    streamWriter.Write(fileFormatDelimiter + num4.ToString("######0.#######", cultureInfo));
+                                    streamWriter.Write(fileFormatDelimiter + frequency.ToString("######0.#######", cultureInfo));
                                 }
                             }
                         }
@@ -364,9 +362,9 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // value written last on every data row.
                         streamWriter.WriteLine(fileFormatDelimiter + "Over");
 
-                        // num5 is reused across samples. Each quantity in the switch below sets it
-                        // before it is written.
-                        short num5 = 0;
+                        // The value is reused across samples. Each quantity in the switch below sets
+                        // it before it is written.
+                        short value = 0;
                         switch (shareChunk.octaveSettingChunk.DataType)
                         {
                             case (short)DataTypes.TShort:
@@ -394,7 +392,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
                                     // The time is written separately from the date and keeps
                                     // tenths of a second.
-                                    string item1 =
+                                    string startTime =
                                         GetValues.getDateTime(dataChunk.TShortTimeData[i].DateTime)
                                                  .ToString("HH:mm:ss.f");
 
@@ -402,46 +400,46 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     // is swapped. For example, "12:30:05.3" becomes "12:30:05,3".
                                     if (!mSettings.OutputSetting_OutputFileFormatDecimalDelimiter.Equals("."))
                                     {
-                                        item1 = item1.Replace(".", ",");
+                                        startTime = startTime.Replace(".", ",");
                                     }
 
-                                    streamWriter.Write(fileFormatDelimiter + item1);
+                                    streamWriter.Write(fileFormatDelimiter + startTime);
 
-                                    switch (str5)
+                                    switch (quantity)
                                     {
                                         case "Lp":
-                                            num5 =
+                                            value =
                                                 dataChunk.TShortTimeData[i]
                                                          .bandAnalysisTShortDataPerCh[index]
                                                          .AP_Lp;
                                             break;
                                         case "Leq":
-                                            num5 =
+                                            value =
                                                 dataChunk.TShortTimeData[i]
                                                          .bandAnalysisTShortDataPerCh[index]
                                                          .AP_Leq;
                                             break;
                                         case "Lmax":
-                                            num5 =
+                                            value =
                                                 dataChunk.TShortTimeData[i]
                                                          .bandAnalysisTShortDataPerCh[index]
                                                          .AP_Lmax;
                                             break;
                                         case "Lmin":
-                                            num5 =
+                                            value =
                                                 dataChunk.TShortTimeData[i]
                                                          .bandAnalysisTShortDataPerCh[index]
                                                          .AP_Lmin;
                                             break;
                                         case "Lpeak":
-                                            num5 =
+                                            value =
                                                 dataChunk.TShortTimeData[i]
                                                          .bandAnalysisTShortDataPerCh[index]
                                                          .AP_Lpeak;
                                             break;
                                     }
 
-                                    streamWriter.Write(fileFormatDelimiter + GetRtValue(num5));
+                                    streamWriter.Write(fileFormatDelimiter + GetRtValue(value));
 
                                     if (!levelOnly)
                                     {
@@ -453,11 +451,11 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                              dataChunk.TShortTimeData[i].bandAnalysisTShortDataPerCh[index]
                                                       .bandAnalysisTShortDataPerBand.Length; j++)
                                         {
-                                            if (numArray[j] <= numArray[num2] && numArray[j] >= numArray[num3])
+                                            if (frequencies[j] <= frequencies[upperIndex] && frequencies[j] >= frequencies[lowerIndex])
                                             {
                                                 // Short-interval band columns exist only for Lp, Leq
                                                 // and Lmax. Other quantities write no band values.
-                                                switch (str5)
+                                                switch (quantity)
                                                 {
                                                     case "Lp":
                                                         streamWriter.Write(fileFormatDelimiter +
@@ -518,22 +516,22 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                         GetValues.getDateTime(dataChunk.TLongTimeData[i].StartTime)
                                                  .ToString(Settings.Default.OutputSetting_OutputFileDate));
 
-                                    string item1 =
+                                    string startTime =
                                         GetValues.getDateTime(dataChunk.TLongTimeData[i].StartTime)
                                                  .ToString("HH:mm:ss.f");
 
                                     if (!mSettings.OutputSetting_OutputFileFormatDecimalDelimiter.Equals("."))
                                     {
-                                        item1 = item1.Replace(".", ",");
+                                        startTime = startTime.Replace(".", ",");
                                     }
 
-                                    streamWriter.Write(fileFormatDelimiter + item1);
+                                    streamWriter.Write(fileFormatDelimiter + startTime);
 
                                     // MeasurementTime is in milliseconds, and 86400000 is one day.
                                     // Whole days are printed as a two-digit count with "d", and
                                     // the remainder is printed as a time of day. For example,
                                     // 90061000 gives "01d 01:01:01.0".
-                                    string item2 =
+                                    string measurementTime =
                                         ((int)(dataChunk.TLongTimeData[i].MeasurementTime / 86400000L)).
                                         ToString("00d") +
                                                                                          " " +
@@ -543,76 +541,76 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     // Both time fields follow the decimal delimiter setting.
                                     if (!mSettings.OutputSetting_OutputFileFormatDecimalDelimiter.Equals("."))
                                     {
-                                        item2 = item2.Replace(".", ",");
+                                        measurementTime = measurementTime.Replace(".", ",");
                                     }
 
-                                    streamWriter.Write(fileFormatDelimiter + item2);
+                                    streamWriter.Write(fileFormatDelimiter + measurementTime);
 
-                                    switch (str5)
+                                    switch (quantity)
                                     {
                                         case "LE":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LE;
                                             break;
                                         case "LN1":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LN1;
                                             break;
                                         case "LN2":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LN2;
                                             break;
                                         case "LN3":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LN3;
                                             break;
                                         case "LN4":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LN4;
                                             break;
                                         case "LN5":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_LN5;
                                             break;
                                         case "Leq":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_Leq;
                                             break;
                                         case "Lmax":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_Lmax;
                                             break;
                                         case "Lmin":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_Lmin;
                                             break;
                                         case "Lpeak":
-                                            num5 =
+                                            value =
                                                 dataChunk.TLongTimeData[i]
                                                          .bandAnalysisTLongDataPerCh[index]
                                                          .AP_Lpeak;
                                             break;
                                     }
 
-                                    streamWriter.Write(fileFormatDelimiter + GetRtValue(num5));
+                                    streamWriter.Write(fileFormatDelimiter + GetRtValue(value));
 
                                     if (!levelOnly)
                                     {
@@ -621,12 +619,12 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                              dataChunk.TLongTimeData[i].bandAnalysisTLongDataPerCh[index]
                                                       .bandAnalysisTLongDataPerBand.Length; j++)
                                         {
-                                            if (numArray[j] <= numArray[num2] && numArray[j] >= numArray[num3])
+                                            if (frequencies[j] <= frequencies[upperIndex] && frequencies[j] >= frequencies[lowerIndex])
                                             {
                                                 // In long-interval files every quantity except Lmin
                                                 // and Lpeak has band values. Those two are already
                                                 // excluded by levelOnly.
-                                                switch (str5)
+                                                switch (quantity)
                                                 {
                                                     case "LN1":
                                                         streamWriter.Write(fileFormatDelimiter +
@@ -760,7 +758,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // saved. That saved result makes every later check stop the conversion.
                         if (Settings.Default.BGWorkerCancelFlag)
                         {
-                            File.Delete(shareChunk.convertSaveFolder + "\\" + str6);
+                            File.Delete(shareChunk.convertSaveFolder + "\\" + fileName);
                             mSettings.MessageBox_ConvertCheckFileExists_Result = 3;
                             mSettings.Save();
                         }
