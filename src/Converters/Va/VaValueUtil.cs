@@ -105,41 +105,41 @@ namespace SA_A1_FileConverter.Converters.Va
 		{
 			for (int i = 0; i < valuePerVolts.Length; i++)
 			{
-				// Peak scaling: a value-per-volt of 1.0 gives num = 1.41421; in 32-bit mode
+				// Peak scaling: a value-per-volt of 1.0 gives acc1 = 1.41421; in 32-bit mode
 				// accValuePerBit1 = 1.41421 / 1474560000.
-				double num = VaValueUtil.SQRT2 * valuePerVolts[i];
-				// num2 and num3 are the same acceleration expressed in the other two acceleration
+				double acc1 = VaValueUtil.SQRT2 * valuePerVolts[i];
+				// acc2 and acc3 are the same acceleration expressed in the other two acceleration
 				// units, divided by 9.80665 and by 0.0254.
-				double num2 = num / VaValueUtil.COEF_G;
-				double num3 = num / VaValueUtil.COEF_IN_PER_S2;
-				this.accValuePerBit1[i] = num / this.coefAccToValuePerBit;
-				this.accValuePerBit2[i] = num2 / this.coefAccToValuePerBit;
-				this.accValuePerBit3[i] = num3 / this.coefAccToValuePerBit;
-				double num4 = num * VaValueUtil.COEF_ACC_TO_VEL;
-				// num5 is num4 scaled by 1000, and num6 converts that by 25.4.
-				double num5 = num4 * VaValueUtil.COEF_POW_10_3;
-				double num6 = num5 / VaValueUtil.COEF_IN;
-				this.velValuePerBit1[i] = num4 / this.coefVelToValuePerBit;
-				this.velValuePerBit2[i] = num5 / this.coefVelToValuePerBit;
-				this.velValuePerBit3[i] = num6 / this.coefVelToValuePerBit;
-				double num7 = num4 * VaValueUtil.COEF_VEL_TO_DISP;
-				// num8 and num9 step the displacement by a factor of 1000 each; num10 divides num9
+				double acc2 = acc1 / VaValueUtil.COEF_G;
+				double acc3 = acc1 / VaValueUtil.COEF_IN_PER_S2;
+				this.accValuePerBit1[i] = acc1 / this.coefAccToValuePerBit;
+				this.accValuePerBit2[i] = acc2 / this.coefAccToValuePerBit;
+				this.accValuePerBit3[i] = acc3 / this.coefAccToValuePerBit;
+				double vel1 = acc1 * VaValueUtil.COEF_ACC_TO_VEL;
+				// vel2 is vel1 scaled by 1000, and vel3 converts that by 25.4.
+				double vel2 = vel1 * VaValueUtil.COEF_POW_10_3;
+				double vel3 = vel2 / VaValueUtil.COEF_IN;
+				this.velValuePerBit1[i] = vel1 / this.coefVelToValuePerBit;
+				this.velValuePerBit2[i] = vel2 / this.coefVelToValuePerBit;
+				this.velValuePerBit3[i] = vel3 / this.coefVelToValuePerBit;
+				double disp1 = vel1 * VaValueUtil.COEF_VEL_TO_DISP;
+				// disp2 and disp3 step the displacement by a factor of 1000 each; disp4 divides disp3
 				// by 25.4.
-				double num8 = num7 * VaValueUtil.COEF_POW_10_3;
-				double num9 = num8 * VaValueUtil.COEF_POW_10_3;
-				double num10 = num9 / VaValueUtil.COEF_IN;
-				this.dispValuePerBit1[i] = num7 / this.coefDispToValuePerBit;
-				this.dispValuePerBit2[i] = num8 / this.coefDispToValuePerBit;
-				this.dispValuePerBit3[i] = num9 / this.coefDispToValuePerBit;
-				this.dispValuePerBit4[i] = num10 / this.coefDispToValuePerBit;
+				double disp2 = disp1 * VaValueUtil.COEF_POW_10_3;
+				double disp3 = disp2 * VaValueUtil.COEF_POW_10_3;
+				double disp4 = disp3 / VaValueUtil.COEF_IN;
+				this.dispValuePerBit1[i] = disp1 / this.coefDispToValuePerBit;
+				this.dispValuePerBit2[i] = disp2 / this.coefDispToValuePerBit;
+				this.dispValuePerBit3[i] = disp3 / this.coefDispToValuePerBit;
+				this.dispValuePerBit4[i] = disp4 / this.coefDispToValuePerBit;
 				// The volt-per-bit tables use a value-per-volt of 1, so they depend only on the
 				// analysis mode and not on the input.
-				double num11 = VaValueUtil.SQRT2;
-				double num12 = num11 * VaValueUtil.COEF_ACC_TO_VEL;
-				double num13 = num12 * VaValueUtil.COEF_VEL_TO_DISP;
-				this.accVoltPerBit[i] = num11 / this.coefAccToValuePerBit;
-				this.velVoltPerBit[i] = num12 / this.coefVelToValuePerBit;
-				this.dispVoltPerBit[i] = num13 / this.coefDispToValuePerBit;
+				double accVolt = VaValueUtil.SQRT2;
+				double velVolt = accVolt * VaValueUtil.COEF_ACC_TO_VEL;
+				double dispVolt = velVolt * VaValueUtil.COEF_VEL_TO_DISP;
+				this.accVoltPerBit[i] = accVolt / this.coefAccToValuePerBit;
+				this.velVoltPerBit[i] = velVolt / this.coefVelToValuePerBit;
+				this.dispVoltPerBit[i] = dispVolt / this.coefDispToValuePerBit;
 			}
 		}
 		/// <summary>
