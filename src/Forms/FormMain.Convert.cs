@@ -20,20 +20,19 @@ namespace SA_A1_FileConverter.Forms
 	{
 		private void ConvertButton_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
-			foreach (object current in this.listViewConverterFile.CheckedItems)
+			bool vmFileChecked = false;
+			foreach (ListViewItem listViewItem in this.listViewConverterFile.CheckedItems)
 			{
-				ListViewItem listViewItem = (ListViewItem)current;
 				if (listViewItem.SubItems[3].Text.IndexOf("VM") >= 0)
 				{
-					flag = true;
+					vmFileChecked = true;
 					break;
 				}
 			}
 			// The VM notice appears only if VM files are checked, VM output for measurement
 			// settings is off, and the user has not suppressed the notice. The checkbox choice is
 			// saved only when the user confirms with OK.
-			if (flag && !this.mSettings.VAVMOutputForMeasSettings && !this.mSettings.VAVMConvertCheck)
+			if (vmFileChecked && !this.mSettings.VAVMOutputForMeasSettings && !this.mSettings.VAVMConvertCheck)
 			{
 				using (FormMessageBox formMessageBox = new FormMessageBox())
 				{
@@ -58,10 +57,10 @@ namespace SA_A1_FileConverter.Forms
 			{
 				this.SelectSaveFolder();
 			}
-			string text = "";
+			string message = "";
 			if (this.listViewConverterFile.CheckedItems.Count <= 0)
 			{
-				text = Resources.ErrorMessage_NotSelectedConvertFile;
+				message = Resources.ErrorMessage_NotSelectedConvertFile;
 			}
 			if (string.IsNullOrEmpty(this.comboBoxSavePath.Text))
 			{
@@ -69,11 +68,11 @@ namespace SA_A1_FileConverter.Forms
 			}
 			if (!Directory.Exists(this.comboBoxSavePath.Text))
 			{
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(message))
 				{
-					text += "\n\n";
+					message += "\n\n";
 				}
-				text += Resources.ErrorMessage_NotSelectedSaveFolder;
+				message += Resources.ErrorMessage_NotSelectedSaveFolder;
 			}
 			else
 			{
@@ -82,57 +81,57 @@ namespace SA_A1_FileConverter.Forms
 				// check without a message.
 				if (driveInfo.IsReady && driveInfo.AvailableFreeSpace <= 0L)
 				{
-					if (!string.IsNullOrEmpty(text))
+					if (!string.IsNullOrEmpty(message))
 					{
-						text += "\n\n";
+						message += "\n\n";
 					}
-					text += Resources.ErrorMessage_SaveFolderNoMemory;
+					message += Resources.ErrorMessage_SaveFolderNoMemory;
 				}
 			}
 			// At most 3000 files can be converted per run. All validation messages are joined with
 			// blank lines and shown together in one box.
-			if (3000L < (long)this.listViewConverterFile.CheckedItems.Count)
+			if (Constant.CONVERT_FILE_LIMIT < this.listViewConverterFile.CheckedItems.Count)
 			{
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(message))
 				{
-					text += "\n\n";
+					message += "\n\n";
 				}
-				text += string.Format(Resources.ErrorMessage_ConvertFileOverLimit, 3000u);
+				message += string.Format(Resources.ErrorMessage_ConvertFileOverLimit, Constant.CONVERT_FILE_LIMIT);
 			}
-			if (!string.IsNullOrEmpty(text))
+			if (!string.IsNullOrEmpty(message))
 			{
-				MessageBox.Show(this, text, Resources.MessageBoxTitle_Error, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(this, message, Resources.MessageBoxTitle_Error, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
 			{
-				bool flag2 = false;
+				bool rtOutputOff = false;
 				// A warning is raised if every short-interval output is off, or if every
 				// long-interval output is off.
 				if (!Settings.Default.RTSetting_TShort_Lp && !Settings.Default.RTSetting_TShort_Leq && !Settings.Default.RTSetting_TShort_Lmax && !Settings.Default.RTSetting_TShort_Lmin && !Settings.Default.RTSetting_TShort_Lpeak)
 				{
-					flag2 = true;
+					rtOutputOff = true;
 				}
 				if (!Settings.Default.RTSetting_TLong_LE && !Settings.Default.RTSetting_TLong_Leq && !Settings.Default.RTSetting_TLong_Lmax && !Settings.Default.RTSetting_TLong_Lmin && !Settings.Default.RTSetting_TLong_Lpeak && !Settings.Default.RTSetting_TLong_LN)
 				{
-					flag2 = true;
+					rtOutputOff = true;
 				}
-				if (flag2 && !this.mSettings.MessageBox_SettingIsChecked_NotDisply)
+				if (rtOutputOff && !this.mSettings.MessageBox_SettingIsChecked_NotDisply)
 				{
-					using (FormMessageBox formMessageBox2 = new FormMessageBox())
+					using (FormMessageBox formMessageBox = new FormMessageBox())
 					{
-						formMessageBox2.Title = Resources.MessageBoxTitle_SettingIsChecked;
-						formMessageBox2.Message = Resources.MessageBoxText_SettingIsChecked;
-						formMessageBox2.CheckBoxMessage = Resources.MessageBoxCheckBoxText_SettingIsChecked;
-						formMessageBox2.Buttons = FormMessageBox.MessageBoxButtons.OK_Cancel;
-						formMessageBox2.Icon = MessageBoxIcon.Asterisk;
-						formMessageBox2.CheckBoxChecked = false;
-						formMessageBox2.StartPosition = FormStartPosition.CenterParent;
-						formMessageBox2.ShowDialog(this);
+						formMessageBox.Title = Resources.MessageBoxTitle_SettingIsChecked;
+						formMessageBox.Message = Resources.MessageBoxText_SettingIsChecked;
+						formMessageBox.CheckBoxMessage = Resources.MessageBoxCheckBoxText_SettingIsChecked;
+						formMessageBox.Buttons = FormMessageBox.MessageBoxButtons.OK_Cancel;
+						formMessageBox.Icon = MessageBoxIcon.Asterisk;
+						formMessageBox.CheckBoxChecked = false;
+						formMessageBox.StartPosition = FormStartPosition.CenterParent;
+						formMessageBox.ShowDialog(this);
 						// The don't-show-again choice is saved even when the user cancels. Cancel
 						// then stops the conversion before any state changes.
-						this.mSettings.MessageBox_SettingIsChecked_NotDisply = formMessageBox2.CheckBoxChecked;
+						this.mSettings.MessageBox_SettingIsChecked_NotDisply = formMessageBox.CheckBoxChecked;
 						this.mSettings.Save();
-						if (formMessageBox2.DialogResult == DialogResult.Cancel)
+						if (formMessageBox.DialogResult == DialogResult.Cancel)
 						{
 							return;
 						}
@@ -303,11 +302,11 @@ namespace SA_A1_FileConverter.Forms
 			// because of a cancel or a break therefore keep errorCord 0 and count as successful in
 			// RunWorkerCompleted.
 			this.ResetListViewStatus();
-			int num = (int)e.Argument;
+			int fileCount = (int)e.Argument;
 			WriteFile writeFile = new WriteFile(this, this.mSaveFolderPath);
 			ShareChunk shareChunk = null;
 			this.startDate = DateTime.Now;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < fileCount; i++)
 			{
 				// Cancellation is checked only between files. The file already being converted
 				// runs to completion.
@@ -329,8 +328,8 @@ namespace SA_A1_FileConverter.Forms
 				{
 					if (GetValues.getChar(shareChunk.typeChunk.FileType).IndexOf("RT") >= 0)
 					{
-						SA_A1_FileConverter.Converters.Rt.RT rT = new SA_A1_FileConverter.Converters.Rt.RT();
-						DataChunk cCBinRt = rT.CommonRT(shareChunk);
+						SA_A1_FileConverter.Converters.Rt.RT rt = new SA_A1_FileConverter.Converters.Rt.RT();
+						DataChunk dataChunk = rt.CommonRT(shareChunk);
 						// A result of 3 stops the whole batch at once. The status of the current
 						// file is cleared to empty instead of being marked as complete or as an
 						// error.
@@ -345,7 +344,7 @@ namespace SA_A1_FileConverter.Forms
 							continue;
 						}
 						backgroundWorker.ReportProgress(i * 3 + 2, Resources.ListViewStatus_ConvertRunning);
-						writeFile.Output(shareChunk, cCBinRt);
+						writeFile.Output(shareChunk, dataChunk);
 					}
 					else if (GetValues.getChar(shareChunk.typeChunk.FileType).IndexOf("VM") >= 0)
 					{
@@ -374,14 +373,14 @@ namespace SA_A1_FileConverter.Forms
 					else if (GetValues.getChar(shareChunk.typeChunk.FileType).IndexOf("FT") >= 0)
 					{
 						SA_A1_FileConverter.Converters.Ft.FftShare fftShare = new SA_A1_FileConverter.Converters.Ft.FftShare();
-						FftDataChunk fFTData = fftShare.getFFTData(ref shareChunk);
+						FftDataChunk fftData = fftShare.getFFTData(ref shareChunk);
 						if (ErrorManager.IsError(shareChunk.errorCord))
 						{
 							backgroundWorker.ReportProgress(i * 3 + 3, Resources.ListViewStatus_ConvertError);
 							continue;
 						}
 						backgroundWorker.ReportProgress(i * 3 + 2, Resources.ListViewStatus_ConvertRunning);
-						writeFile.Output(shareChunk, fFTData);
+						writeFile.Output(shareChunk, fftData);
 					}
 					// Every branch that already reported an error has used continue. This check
 					// therefore catches errors raised during Output, or cases where no file type
@@ -415,17 +414,16 @@ namespace SA_A1_FileConverter.Forms
 			this.progressBar.Value = this.listViewConverterFile.CheckedItems.Count * 3;
 			Thread.Sleep(500);
 			// A worker that stopped on an exception ends with the error message too.
-			bool flag = e.Error != null;
-			foreach (object current in this.listViewConverterFile.CheckedItems)
+			bool hasError = e.Error != null;
+			foreach (ListViewItem listViewItem in this.listViewConverterFile.CheckedItems)
 			{
-				ListViewItem listViewItem = (ListViewItem)current;
 				if (((ShareChunk)listViewItem.Tag).errorCord != 0u)
 				{
-					flag = true;
+					hasError = true;
 					break;
 				}
 			}
-			if (flag)
+			if (hasError)
 			{
 				MessageBox.Show(this, Resources.MessageBoxText_ExecutionFileConvertCompleteAndError, Resources.MessageBoxTitle_ExecutionFileConvertCompleteAndError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -533,7 +531,7 @@ namespace SA_A1_FileConverter.Forms
 		/// </summary>
 		private void SetListViewFontSize(short size)
 		{
-			this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, (float)size);
+			this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, size);
 			this.mSettings.AppFontSize = size;
 			this.mSettings.Save();
 		}
@@ -544,7 +542,7 @@ namespace SA_A1_FileConverter.Forms
 			{
 				this.toolStripMenuItemFontSizeLerge.Checked = true;
 				this.toolStripMenuItemFontSizeSmall.Checked = false;
-				this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, (float)this.mSettings.AppFontSize);
+				this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, this.mSettings.AppFontSize);
 				this.UpdateListViewWidth(1.6);
 				return;
 			}
@@ -552,7 +550,7 @@ namespace SA_A1_FileConverter.Forms
 			{
 				this.toolStripMenuItemFontSizeLerge.Checked = false;
 				this.toolStripMenuItemFontSizeSmall.Checked = true;
-				this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, (float)this.mSettings.AppFontSize);
+				this.listViewConverterFile.Font = new System.Drawing.Font(this.listViewConverterFile.Font.FontFamily, this.mSettings.AppFontSize);
 				this.UpdateListViewWidth();
 				return;
 			}
@@ -575,17 +573,17 @@ namespace SA_A1_FileConverter.Forms
 		/// </summary>
 		private void UpdateListViewWidth(double rate)
 		{
-			short num = 0;
+			int column = 0;
 		
-			this.listViewConverterFile.Columns[(int)(num++)].Width = 24;
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(110.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(50.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(70.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(90.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(60.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(270.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(60.0 * rate);
-			this.listViewConverterFile.Columns[(int)(num++)].Width = (int)(140.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = 24;
+			this.listViewConverterFile.Columns[column++].Width = (int)(110.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(50.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(70.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(90.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(60.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(270.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(60.0 * rate);
+			this.listViewConverterFile.Columns[column++].Width = (int)(140.0 * rate);
 		}
 	}
 }
