@@ -847,8 +847,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             ShowCheckOverWriteMessage(fileName);
                             // Results 2 and 3 from the overwrite prompt skip this file. No error
                             // code is set.
-                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 ||
-                                mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultNo ||
+                                mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                             {
                                 break;
                             }
@@ -1060,7 +1060,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                 break;
                             }
                             ShowCheckOverWriteMessage(fileName);
-                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                             {
                                 break;
                             }
@@ -1068,7 +1068,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
                         // Result 2 skips only the existing amplitude file.
                         if (!File.Exists(shareChunk.convertSaveFolder + "\\" + fileName) ||
-                            mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                            mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
                         {
                             try
                             {
@@ -1149,7 +1149,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // Prompt result 3 also stops the phase file, even after the amplitude file
                         // was written. Result 2 only skipped the amplitude file, so the phase file
                         // is still attempted.
-                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                         {
                             break;
                         }
@@ -1180,8 +1180,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                 break;
                             }
                             ShowCheckOverWriteMessage(fileName);
-                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 ||
-                                mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                            if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultNo ||
+                                mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                             {
                                 break;
                             }

@@ -46,14 +46,14 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         ShowCheckOverWriteMessage(csvFileName);
                         // 3 aborts the whole conversion with no output. 2 keeps the existing file
                         // and skips writing.
-                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                         {
                             return;
                         }
                     }
 
                     //ここでファイルチェック
-                    if (!File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                    if (!File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
                     {
                         //本体のファイルを読むためのストリーム
                         sr = new StreamReader(shareChunk.filePath, System.Text.Encoding.GetEncoding("UTF-8"));
@@ -180,7 +180,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 if (File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName))
                 {
                     ShowCheckOverWriteMessage(csvFileName);
-                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                     {
                         return;
                     }
@@ -189,7 +189,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 // A new file is always written. An existing one is written over unless the answer
                 // was 2. The answer is read only when the file exists, so an earlier conversion's
                 // stored answer is not reused here.
-                if (!File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                if (!File.Exists(shareChunk.convertSaveFolder + "\\" + csvFileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
                 {
                     try
                     {
@@ -237,7 +237,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     }
                     // Result 3 already returned before this check, so on this path it never
                     // matches, and the data is always appended after the header.
-                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                     {
                         return;
                     }

@@ -260,8 +260,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // stops the whole conversion, including any remaining channels and
                         // quantities.
                         ShowCheckOverWriteMessage(fileName);
-                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 ||
-                            mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultNo ||
+                            mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                         {
                             return;
                         }
@@ -759,14 +759,14 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         if (Settings.Default.BGWorkerCancelFlag)
                         {
                             File.Delete(shareChunk.convertSaveFolder + "\\" + fileName);
-                            mSettings.MessageBox_ConvertCheckFileExists_Result = 3;
+                            mSettings.MessageBox_ConvertCheckFileExists_Result = CheckFileExistsResultCancel;
                             mSettings.Save();
                         }
                     }
 
                     // Result 3, set by cancellation or by the user's answer, ends the conversion
                     // after the current file.
-                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                     {
                         return;
                     }

@@ -118,7 +118,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     ShowCheckOverWriteMessage(fileName);
 
                     // Overwrite selection
-                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == 2 || mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                    if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultNo || mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                     {
                         return;
                     }
@@ -380,7 +380,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 CloseQuietly(fileStream);
             }
 
-            if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+            if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
             {
                 return;
             }
@@ -606,7 +606,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 ShowCheckOverWriteMessage(fileName);
 
                 // Overwrite selection
-                if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                 {
                     return;
                 }
@@ -614,7 +614,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
             // The file is written when it is absent, or when the user did not choose skip (2).
             // Cancel (3) has already returned above.
-            if (!File.Exists(shareChunk.convertSaveFolder + "\\" + fileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+            if (!File.Exists(shareChunk.convertSaveFolder + "\\" + fileName) || mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
             {
                 FileStream fileStream = null;
                 StreamWriter streamWriter = null;
@@ -664,7 +664,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 }
 
                 // Cancel selection
-                if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                 {
                     return;
                 }

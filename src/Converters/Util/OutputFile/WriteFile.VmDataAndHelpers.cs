@@ -37,14 +37,14 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             if (ex.Message.IndexOf("書き込み禁止") >= 0)
             {
                 MessageBox.Show(this.mForm, Resources.ErrorMessage_CanNotWriteSaveFolder, Resources.MessageBoxTitle_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // Result 3 is the same value Cancel stores, so later files are not written.
-                this.mSettings.MessageBox_ConvertCheckFileExists_Result = 3;
+                // The Cancel answer is stored, so later files are not written.
+                this.mSettings.MessageBox_ConvertCheckFileExists_Result = CheckFileExistsResultCancel;
                 this.mSettings.Save();
             }
             else if (ex.Message.IndexOf("空き領域がありません") >= 0)
             {
                 MessageBox.Show(this.mForm, Resources.ErrorMessage_ConversionMemoryIsNoLongerCod, Resources.MessageBoxTitle_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                this.mSettings.MessageBox_ConvertCheckFileExists_Result = 3;
+                this.mSettings.MessageBox_ConvertCheckFileExists_Result = CheckFileExistsResultCancel;
                 this.mSettings.Save();
             }
         }
@@ -209,7 +209,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     // Result 2 (Skip) and 3 (Cancel) both leave the existing file untouched.
                     // Result 3 is also set by CheckIOExceptionError, so after a write-protect or
                     // disk-full error every later existing file is skipped too.
-                    if ((this.mSettings.MessageBox_ConvertCheckFileExists_Result == 2) || (this.mSettings.MessageBox_ConvertCheckFileExists_Result == 3))
+                    if ((this.mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultNo) || (this.mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel))
                     {
                         return;
                     }
@@ -752,11 +752,11 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     }
                     else if (box.DialogResult == DialogResult.Ignore)
                     {
-                        this.mSettings.MessageBox_ConvertCheckFileExists_Result = 2;
+                        this.mSettings.MessageBox_ConvertCheckFileExists_Result = CheckFileExistsResultNo;
                     }
                     else if (box.DialogResult == DialogResult.Cancel)
                     {
-                        this.mSettings.MessageBox_ConvertCheckFileExists_Result = 3;
+                        this.mSettings.MessageBox_ConvertCheckFileExists_Result = CheckFileExistsResultCancel;
                     }
                     else
                     {

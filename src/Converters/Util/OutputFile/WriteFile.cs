@@ -236,7 +236,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // is No To All and 2 is Yes To All.
                         ShowCheckOverWriteMessage(fileName);   // 上書き確認Viewで上書きをするか確認
                         // 確認View上でNo To Allを選択した場合は直ちに変換処理のループを終了させます
-                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                         {
                             // No To All ends the whole debug loop here, before any file of this
                             // pass is written; the user's settings are still restored below.
@@ -246,7 +246,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
                     // Yes To Allで既存ファイルがある場合はセッティングデータの出力を飛ばす
                     if (!File.Exists(shareChunk.convertSaveFolder + "\\" + fileName) ||
-                        mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                        mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
                     {
                         // 出力先のファイルを開く
                         FileStream fileStream = null;
@@ -319,7 +319,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
                         // The result is checked again after the header is written, so a No To All
                         // answer stored in the meantime stops the loop before OutputFftData runs.
-                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                        if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                         {
                             break;
                         }
@@ -364,7 +364,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 // and returns at once, 2 is Yes To All.
                 ShowCheckOverWriteMessage(outFileName);   // 上書き確認Viewで上書きをするか確認
                 // 確認View上でNo To Allを選択した場合は直ちに変換処理のループを終了させます
-                if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                 {
                     // No To All leaves this file untouched and writes neither the header nor the
                     // data.
@@ -373,7 +373,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             }
             // Yes To Allで既存ファイルがある場合はセッティングデータの出力を飛ばす
             if (!File.Exists(shareChunk.convertSaveFolder + "\\" + outFileName) ||
-                mSettings.MessageBox_ConvertCheckFileExists_Result != 2)
+                mSettings.MessageBox_ConvertCheckFileExists_Result != CheckFileExistsResultNo)
             {
                 // 出力先のファイルを開く
                 FileStream outfileStream = null;
@@ -438,7 +438,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     CloseQuietly(outfileStream);
                 }
 
-                if (mSettings.MessageBox_ConvertCheckFileExists_Result == 3)
+                if (mSettings.MessageBox_ConvertCheckFileExists_Result == CheckFileExistsResultCancel)
                 {
                     return;
                 }
