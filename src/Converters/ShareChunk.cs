@@ -29,7 +29,7 @@ namespace SA_A1_FileConverter.Converters
             fileName = string.Empty;
             fileExtension = string.Empty;
             convertSaveFolder = string.Empty;
-            errorCord = 0;
+            errorCord = ErrorManager.NotError;
             riffHeaderChunk = new RiffHeaderChunk();
             typeChunk = new TypeChunk();
             commonShareChunk = new CommonShareChunk();

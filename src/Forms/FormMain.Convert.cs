@@ -201,7 +201,7 @@ namespace SA_A1_FileConverter.Forms
 				foreach (ListViewItem listViewItem in this.listViewConverterFile.CheckedItems)
 				{
 					listViewItem.SubItems[7].Text = "";
-					((ShareChunk)listViewItem.Tag).errorCord = 0u;
+					((ShareChunk)listViewItem.Tag).errorCord = ErrorManager.NotError;
 					((ShareChunk)listViewItem.Tag).errorLine = 0;
 					((ShareChunk)listViewItem.Tag).errorMessage = "";
 					((ShareChunk)listViewItem.Tag).errorWinCord = 0;

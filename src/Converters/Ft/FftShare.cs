@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SA_A1_FileConverter.Converters.Util;
 
 namespace SA_A1_FileConverter.Converters.Ft {
     public class FftShare {
@@ -117,7 +118,7 @@ namespace SA_A1_FileConverter.Converters.Ft {
         {
             if (!File.Exists(shareChunk.filePath))
             {
-                shareChunk.errorCord = 1u;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
                 return null;
             }
 
@@ -232,43 +233,43 @@ namespace SA_A1_FileConverter.Converters.Ft {
             }
             catch (UnauthorizedAccessException)
             { // unaccessible
-                shareChunk.errorCord = 64u;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
 
                 return null;
             }
             catch (DriveNotFoundException)
             { // drive not found
-                shareChunk.errorCord = 64u;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
 
                 return null;
             }
             catch (EndOfStreamException)
             { // Read a file to the end
-                shareChunk.errorCord = 4u;
+                shareChunk.errorCord = ErrorManager.FileFormatError;
 
                 return null;
             }
             catch (FileNotFoundException)
             { // don't find that file
-                shareChunk.errorCord = 1u;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
 
                 return null;
             }
             catch (IOException)
             { // another IOException
-                shareChunk.errorCord = 128u;
+                shareChunk.errorCord = ErrorManager.IOError;
 
                 return null;
             }
             catch (System.IO.IsolatedStorage.IsolatedStorageException)
             {
-                shareChunk.errorCord = 128u;
+                shareChunk.errorCord = ErrorManager.IOError;
 
                 return null;
             }
             catch (InvalidCastException)
             { // another
-                shareChunk.errorCord = 128u;
+                shareChunk.errorCord = ErrorManager.IOError;
 
                 return null;
             }

@@ -8,8 +8,8 @@ namespace SA_A1_FileConverter.Converters.Util
 	public class ErrorManager
 	{
 		public const uint NotError = 0u;
-		public const uint FileExists = 1u;
-		public const uint FolderExists = 2u;
+		public const uint FileNotFound = 1u;
+		public const uint FolderNotFound = 2u;
 		public const uint FileFormatError = 4u;
 		public const uint FileWriteError = 8u;
 		public const uint FileReadError = 16u;
@@ -51,43 +51,43 @@ namespace SA_A1_FileConverter.Converters.Util
 		public static string GetErrorMessage(uint errorCord)
 		{
 			string text = "";
-			if ((errorCord & 1u) > 0u)
+			if ((errorCord & FileNotFound) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_FileExists;
 			}
-			if ((errorCord & 2u) > 0u)
+			if ((errorCord & FolderNotFound) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_FolderExists;
 			}
-			if ((errorCord & 4u) > 0u)
+			if ((errorCord & FileFormatError) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_ConvertFileBroken;
 			}
-			if ((errorCord & 8u) > 0u)
+			if ((errorCord & FileWriteError) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_FileWriteError;
 			}
-			if ((errorCord & 16u) > 0u)
+			if ((errorCord & FileReadError) > 0u)
 			{
 				text = "0x00000010";
 			}
-			if ((errorCord & 32u) > 0u)
+			if ((errorCord & ShareChunKNull) > 0u)
 			{
 				text = "0x00000020";
 			}
-			if ((errorCord & 64u) > 0u)
+			if ((errorCord & FileAccessError) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_FileWriteError;
 			}
-			if ((errorCord & 128u) > 0u)
+			if ((errorCord & IOError) > 0u)
 			{
 				text = global::SA_A1_FileConverter.Properties.Resources.ErrorMessage_FileWriteError;
 			}
-			if ((errorCord & 256u) > 0u)
+			if ((errorCord & IndexOutOfRange) > 0u)
 			{
 				text = "Index Out Of Range";
 			}
-			if ((errorCord & 512u) > 0u)
+			if ((errorCord & CreateDirectoryError) > 0u)
 			{
 				text = "0x00000200";
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SA_A1_FileConverter.Converters.Util;
 using System.Windows.Forms;
 
 namespace SA_A1_FileConverter.Converters.Va
@@ -241,7 +242,7 @@ namespace SA_A1_FileConverter.Converters.Va
         {
             if (!File.Exists(shareChunk.filePath))
             {
-                shareChunk.errorCord = 1;	// ファイルが無いっす。
+                shareChunk.errorCord = ErrorManager.FileNotFound;	// ファイルが無いっす。
                 return null;
             }
 
@@ -292,39 +293,39 @@ namespace SA_A1_FileConverter.Converters.Va
             }
             catch (System.UnauthorizedAccessException)
             {
-                shareChunk.errorCord = 64;   // アクセス権限がないか、読み取り専用のためアクセスが拒否された。
+                shareChunk.errorCord = ErrorManager.FileAccessError;   // アクセス権限がないか、読み取り専用のためアクセスが拒否された。
                 return null;
             }
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 64;     // ディスクまたはネットワークパスが見つからない。
+                shareChunk.errorCord = ErrorManager.FileAccessError;     // ディスクまたはネットワークパスが見つからない。
                 return null;
             }
             catch (EndOfStreamException)
             {	// ファイル終端
                 // Error codes used here: 1 means missing file, 4 means short read, 64 means access
                 // denied, and 128 means other I/O failures.
-                shareChunk.errorCord = 4;		// リードエラー。
+                shareChunk.errorCord = ErrorManager.FileFormatError;		// リードエラー。
                 return null;
             }
             catch (FileNotFoundException)
             {	// 指定されたファイルが存在しない。
-                shareChunk.errorCord = 1;	// ファイルが無いっす。
+                shareChunk.errorCord = ErrorManager.FileNotFound;	// ファイルが無いっす。
                 return null;
             }
             catch (IOException)
             {
-                shareChunk.errorCord = 128;   // 入出力エラーが発生した。
+                shareChunk.errorCord = ErrorManager.IOError;   // 入出力エラーが発生した。
                 return null;
             }
             catch (System.IO.IsolatedStorage.IsolatedStorageException)
             {
-                shareChunk.errorCord = 128;     // 格納領域がないか、分離ストレージ ファイル システムに格納操作中に発生したエラー。
+                shareChunk.errorCord = ErrorManager.IOError;     // 格納領域がないか、分離ストレージ ファイル システムに格納操作中に発生したエラー。
                 return null;
             }
             catch (InvalidCastException)
             {	// フレーム情報構造体Iの読み込み失敗
-                shareChunk.errorCord = 128;		// リードエラー。
+                shareChunk.errorCord = ErrorManager.IOError;		// リードエラー。
                 return null;
             }
             finally

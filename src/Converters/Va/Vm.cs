@@ -146,7 +146,7 @@ namespace SA_A1_FileConverter.Converters.Va
 			VmData vmData;
 			if (!File.Exists(shareChunk.filePath))
 			{
-				shareChunk.errorCord = 1u;
+				shareChunk.errorCord = ErrorManager.FileNotFound;
 				vmData = null;
 			}
 			else
@@ -204,37 +204,37 @@ namespace SA_A1_FileConverter.Converters.Va
 				}
 				catch (UnauthorizedAccessException)
 				{
-					shareChunk.errorCord = 64u;
+					shareChunk.errorCord = ErrorManager.FileAccessError;
 					vmData = null;
 				}
 				catch (DriveNotFoundException)
 				{
-					shareChunk.errorCord = 64u;
+					shareChunk.errorCord = ErrorManager.FileAccessError;
 					vmData = null;
 				}
 				catch (EndOfStreamException)
 				{
-					shareChunk.errorCord = 4u;
+					shareChunk.errorCord = ErrorManager.FileFormatError;
 					vmData = null;
 				}
 				catch (FileNotFoundException)
 				{
-					shareChunk.errorCord = 1u;
+					shareChunk.errorCord = ErrorManager.FileNotFound;
 					vmData = null;
 				}
 				catch (IOException)
 				{
-					shareChunk.errorCord = 128u;
+					shareChunk.errorCord = ErrorManager.IOError;
 					vmData = null;
 				}
 				catch (System.IO.IsolatedStorage.IsolatedStorageException)
 				{
-					shareChunk.errorCord = 128u;
+					shareChunk.errorCord = ErrorManager.IOError;
 					vmData = null;
 				}
 				catch (InvalidCastException)
 				{
-					shareChunk.errorCord = 128u;
+					shareChunk.errorCord = ErrorManager.IOError;
 					vmData = null;
 				}
 				finally

@@ -998,30 +998,30 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             // Error code mapping: 64 for access or missing drive, 1 for file not
                             // found, 128 for other I/O and cast failures. A later failure in the
                             // same call overwrites an earlier code.
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         catch (DriveNotFoundException)
                         {
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         catch (FileNotFoundException)
                         {
-                            shareChunk.errorCord = 1;
+                            shareChunk.errorCord = ErrorManager.FileNotFound;
                         }
                         catch (IOException e)
                         {
                             // The I/O exception is passed to CheckIOExceptionError before the
                             // generic code 128 is recorded.
                             CheckIOExceptionError(e);
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         catch (System.IO.IsolatedStorage.IsolatedStorageException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         catch (InvalidCastException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         finally
                         {
@@ -1116,28 +1116,28 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             }
                             catch (UnauthorizedAccessException)
                             {
-                                shareChunk.errorCord = 64;
+                                shareChunk.errorCord = ErrorManager.FileAccessError;
                             }
                             catch (DriveNotFoundException)
                             {
-                                shareChunk.errorCord = 64;
+                                shareChunk.errorCord = ErrorManager.FileAccessError;
                             }
                             catch (FileNotFoundException)
                             {
-                                shareChunk.errorCord = 1;
+                                shareChunk.errorCord = ErrorManager.FileNotFound;
                             }
                             catch (IOException e)
                             {
                                 CheckIOExceptionError(e);
-                                shareChunk.errorCord = 128;
+                                shareChunk.errorCord = ErrorManager.IOError;
                             }
                             catch (System.IO.IsolatedStorage.IsolatedStorageException)
                             {
-                                shareChunk.errorCord = 128;
+                                shareChunk.errorCord = ErrorManager.IOError;
                             }
                             catch (InvalidCastException)
                             {
-                                shareChunk.errorCord = 128;
+                                shareChunk.errorCord = ErrorManager.IOError;
                             }
                             finally
                             {
@@ -1224,28 +1224,28 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         }
                         catch (UnauthorizedAccessException)
                         {
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         catch (DriveNotFoundException)
                         {
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         catch (FileNotFoundException)
                         {
-                            shareChunk.errorCord = 1;
+                            shareChunk.errorCord = ErrorManager.FileNotFound;
                         }
                         catch (IOException e)
                         {
                             CheckIOExceptionError(e);
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         catch (System.IO.IsolatedStorage.IsolatedStorageException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         catch (InvalidCastException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         finally
                         {

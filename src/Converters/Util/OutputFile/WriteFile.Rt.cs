@@ -29,7 +29,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 {
                     // Same code as the FileNotFoundException handler, so a missing source reads
                     // the same however it is found.
-                    shareChunk.errorCord = 0x0001;
+                    shareChunk.errorCord = ErrorManager.FileNotFound;
                     return;
                 }
                 //csvファイル名の設定   
@@ -118,42 +118,42 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    shareChunk.errorCord = 0x0040;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (DriveNotFoundException)
                 {
-                    shareChunk.errorCord = 0x0040;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (FileNotFoundException)
                 {
-                    shareChunk.errorCord = 0x0001;
+                    shareChunk.errorCord = ErrorManager.FileNotFound;
                 }
                 catch (IOException ioe)
                 {
                     CheckIOExceptionError(ioe);
-                    shareChunk.errorCord = 0x0080;
+                    shareChunk.errorCord = ErrorManager.IOError;
                     shareChunk.errorWinCord = GetValues.GetHResult(ioe);
                     shareChunk.errorMessage = ioe.StackTrace;
                 }
                 catch (System.IO.IsolatedStorage.IsolatedStorageException)
                 {
-                    shareChunk.errorCord = 0x0080;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (InvalidCastException)
                 {
-                    shareChunk.errorCord = 0x0080;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (ArgumentException)
                 {
-                    shareChunk.errorCord = 0x0004;
+                    shareChunk.errorCord = ErrorManager.FileFormatError;
                 }
                 catch (FormatException)
                 {
-                    shareChunk.errorCord = 0x0004;
+                    shareChunk.errorCord = ErrorManager.FileFormatError;
                 }
                 catch (OverflowException)
                 {
-                    shareChunk.errorCord = 0x0004;
+                    shareChunk.errorCord = ErrorManager.FileFormatError;
                 }
                 finally
                 {
@@ -205,30 +205,30 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     }
                     catch (UnauthorizedAccessException)
                     {
-                        shareChunk.errorCord = 0x0040;
+                        shareChunk.errorCord = ErrorManager.FileAccessError;
                     }
                     catch (DriveNotFoundException)
                     {
-                        shareChunk.errorCord = 0x0040;
+                        shareChunk.errorCord = ErrorManager.FileAccessError;
                     }
                     catch (FileNotFoundException)
                     {
-                        shareChunk.errorCord = 0x0001;
+                        shareChunk.errorCord = ErrorManager.FileNotFound;
                     }
                     catch (IOException ioe)
                     {
                         CheckIOExceptionError(ioe);
-                        shareChunk.errorCord = 0x0080;
+                        shareChunk.errorCord = ErrorManager.IOError;
                         shareChunk.errorWinCord = GetValues.GetHResult(ioe);
                         shareChunk.errorMessage = ioe.StackTrace;
                     }
                     catch (System.IO.IsolatedStorage.IsolatedStorageException)
                     {
-                        shareChunk.errorCord = 0x0080;
+                        shareChunk.errorCord = ErrorManager.IOError;
                     }
                     catch (InvalidCastException)
                     {
-                        shareChunk.errorCord = 0x0080;
+                        shareChunk.errorCord = ErrorManager.IOError;
                     }
                     finally
                     {
@@ -328,32 +328,32 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             }
             catch (UnauthorizedAccessException)
             {
-                shareChunk.errorCord = 0x0040;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 0x0040;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (FileNotFoundException)
             {
-                shareChunk.errorCord = 0x0001;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
             }
             catch (IOException ioe)
             {
                 CheckIOExceptionError(ioe);
-                shareChunk.errorCord = 0x0080;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (System.IO.IsolatedStorage.IsolatedStorageException)
             {
-                shareChunk.errorCord = 0x0080;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (InvalidCastException)
             {
-                shareChunk.errorCord = 0x0080;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (IndexOutOfRangeException oore)
             {
-                shareChunk.errorCord = 0x0080;
+                shareChunk.errorCord = ErrorManager.IOError;
                 shareChunk.errorWinCord = GetValues.GetHResult(oore);
                 shareChunk.errorMessage = oore.StackTrace;
             }

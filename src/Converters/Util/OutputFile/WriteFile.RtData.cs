@@ -714,34 +714,34 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     {
                         // An I/O failure marks the error code on the shared chunk, then moves on
                         // to the next quantity. It does not stop the conversion.
-                        shareChunk.errorCord = 0x40;
+                        shareChunk.errorCord = ErrorManager.FileAccessError;
                     }
                     catch (DriveNotFoundException)
                     {
-                        shareChunk.errorCord = 0x40;
+                        shareChunk.errorCord = ErrorManager.FileAccessError;
                     }
                     catch (FileNotFoundException)
                     {
-                        shareChunk.errorCord = 0x01;
+                        shareChunk.errorCord = ErrorManager.FileNotFound;
                     }
                     catch (IOException exception)
                     {
                         // IO errors are passed on for their own check before the general code is
                         // set.
                         CheckIOExceptionError(exception);
-                        shareChunk.errorCord = 0x80;
+                        shareChunk.errorCord = ErrorManager.IOError;
                     }
                     catch (IsolatedStorageException)
                     {
-                        shareChunk.errorCord = 0x80;
+                        shareChunk.errorCord = ErrorManager.IOError;
                     }
                     catch (InvalidCastException)
                     {
-                        shareChunk.errorCord = 0x80;
+                        shareChunk.errorCord = ErrorManager.IOError;
                     }
                     catch (IndexOutOfRangeException exception)
                     {
-                        shareChunk.errorCord = 0x80;
+                        shareChunk.errorCord = ErrorManager.IOError;
                         // For out-of-range failures the HRESULT and stack trace are also kept.
                         shareChunk.errorWinCord = GetValues.GetHResult(exception);
                         shareChunk.errorMessage = exception.StackTrace;

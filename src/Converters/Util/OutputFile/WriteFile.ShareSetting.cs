@@ -215,40 +215,40 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             {
                 // Errors are mapped to codes: access and drive errors give 64, a missing file
                 // gives 1, and other I/O and data errors give 128.
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             // 存在しないドライブまたは共有にアクセスしようとした場合にスローされる例外
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             // 存在しないファイルにアクセスしようとしたときに発生する例外
             catch (FileNotFoundException)
             {
                 // FileNotFoundException and DriveNotFoundException derive from IOException, so
                 // their catches have to stay before the IOException catch.
-                shareChunk.errorCord = 1;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
             }
             // I/O エラーが発生した場合にスローされる例外
             catch (IOException e)
             {
                 CheckIOExceptionError(e);
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             // IsolatedStorageFile が渡され、現在開いているストアでサポートされていないファイル操作を実行しようとすると、このエラーが発生
             catch (IsolatedStorageException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             // 無効なキャスト、またはインターフェースに非互換の引数が提示された場合にスローされる例外
             catch (InvalidCastException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             // インデックスが配列の境界外にある場合にスローされる例外
             catch (IndexOutOfRangeException e)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
                 // Only index errors also record the HResult and the stack trace.
                 shareChunk.errorWinCord = GetValues.GetHResult(e);
                 shareChunk.errorMessage = e.StackTrace;

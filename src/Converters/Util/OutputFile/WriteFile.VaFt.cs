@@ -101,28 +101,28 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 }
                 catch (UnauthorizedAccessException e)
                 {
-                    shareChunk.errorCord = 64u;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (DriveNotFoundException e)
                 {
-                    shareChunk.errorCord = 64u;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (FileNotFoundException e)
                 {
-                    shareChunk.errorCord = 1u;
+                    shareChunk.errorCord = ErrorManager.FileNotFound;
                 }
                 catch (IOException e)
                 {
                     CheckIOExceptionError(e);
-                    shareChunk.errorCord = 128u;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (System.IO.IsolatedStorage.IsolatedStorageException e)
                 {
-                    shareChunk.errorCord = 128u;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (InvalidCastException e)
                 {
-                    shareChunk.errorCord = 128u;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 finally
                 {

@@ -349,28 +349,28 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             {
                 // 64 means no access to the target; 1 means file not found; 128 means any other
                 // I/O failure. The caller reads errorCord, and writing stops at the first failure.
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (FileNotFoundException)
             {
-                shareChunk.errorCord = 1;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
             }
             catch (System.IO.IOException e)
             {
                 CheckIOExceptionError(e);
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (IsolatedStorageException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (InvalidCastException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             finally
             {
@@ -634,28 +634,28 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    shareChunk.errorCord = 64;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (DriveNotFoundException)
                 {
-                    shareChunk.errorCord = 64;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 catch (FileNotFoundException)
                 {
-                    shareChunk.errorCord = 1;
+                    shareChunk.errorCord = ErrorManager.FileNotFound;
                 }
                 catch (System.IO.IOException e)
                 {
                     CheckIOExceptionError(e);
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (IsolatedStorageException)
                 {
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 catch (InvalidCastException)
                 {
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 finally
                 {

@@ -109,7 +109,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
         /// </summary>
         public uint CreateSaveDirectory(ShareChunk shareChunk)
         {
-            uint num = 0;
+            uint result = ErrorManager.NotError;
             if (string.IsNullOrEmpty(shareChunk.projectName))
             {
                 shareChunk.convertSaveFolder = this.mSaveFolderPath;
@@ -127,13 +127,13 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 }
                 catch (IOException exception)
                 {
-                    shareChunk.errorCord = 0x80;
+                    shareChunk.errorCord = ErrorManager.IOError;
                     shareChunk.errorWinCord = GetValues.GetHResult(exception);
                     shareChunk.errorMessage = exception.StackTrace;
-                    num = 0x200;
+                    result = ErrorManager.CreateDirectoryError;
                 }
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -623,30 +623,30 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             }
             catch (UnauthorizedAccessException)
             {
-                shareChunk.errorCord = 0x40;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 0x40;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             catch (FileNotFoundException)
             {
-                shareChunk.errorCord = 1;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
             }
             catch (IOException exception)
             {
                 // The message box and the Result = 3 setting happen before the error code is
                 // recorded.
                 this.CheckIOExceptionError(exception);
-                shareChunk.errorCord = 0x80;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (IsolatedStorageException)
             {
-                shareChunk.errorCord = 0x80;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             catch (InvalidCastException)
             {
-                shareChunk.errorCord = 0x80;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             finally
             {

@@ -278,22 +278,22 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             // Error codes go into shareChunk.errorCord and are not thrown: 1 for a
                             // missing file, 64 for drive or access problems, 128 for other I/O and
                             // cast failures.
-                            shareChunk.errorCord = 1;
+                            shareChunk.errorCord = ErrorManager.FileNotFound;
                         }
                         // ドライブが見つからない
                         catch (DriveNotFoundException)
                         {
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         // セキュリティ違反
                         catch (UnauthorizedAccessException)
                         {
-                            shareChunk.errorCord = 64;
+                            shareChunk.errorCord = ErrorManager.FileAccessError;
                         }
                         // 分離ストレージ クォータの一部としてストレージの内部ドライブへの書き込み ファイルを試みたときにスローされる例外です。
                         catch (System.IO.IsolatedStorage.IsolatedStorageException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         // I/Oストリームの実行時エラー
                         catch (IOException ex)
@@ -301,12 +301,12 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             // CheckIOExceptionError gets the exception first. errorCord is still
                             // set to 128 afterwards whatever it does.
                             CheckIOExceptionError(ex);
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         // 型変換エラー
                         catch (InvalidCastException)
                         {
-                            shareChunk.errorCord = 128;
+                            shareChunk.errorCord = ErrorManager.IOError;
                         }
                         // 終了
                         finally
@@ -402,33 +402,33 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 {
                     // Failures set errorCord (1, 64 or 128) and are not rethrown, so OutputFftData
                     // below still runs afterwards.
-                    shareChunk.errorCord = 1;
+                    shareChunk.errorCord = ErrorManager.FileNotFound;
                 }
                 // ドライブが見つからない
                 catch (DriveNotFoundException)
                 {
-                    shareChunk.errorCord = 64;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 // セキュリティ違反
                 catch (UnauthorizedAccessException)
                 {
-                    shareChunk.errorCord = 64;
+                    shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
                 // 分離ストレージ クォータの一部としてストレージの内部ドライブへの書き込み ファイルを試みたときにスローされる例外です。
                 catch (System.IO.IsolatedStorage.IsolatedStorageException)
                 {
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 // I/Oストリームの実行時エラー
                 catch (IOException ex)
                 {
                     CheckIOExceptionError(ex);
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 // 型変換エラー
                 catch (InvalidCastException)
                 {
-                    shareChunk.errorCord = 128;
+                    shareChunk.errorCord = ErrorManager.IOError;
                 }
                 // 終了
                 finally
@@ -535,33 +535,33 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             // セキュリティ違反
             catch (UnauthorizedAccessException)
             {
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             // ドライブが見つからない
             catch (DriveNotFoundException)
             {
-                shareChunk.errorCord = 64;
+                shareChunk.errorCord = ErrorManager.FileAccessError;
             }
             // 該当ファイルが見つからない
             catch (FileNotFoundException)
             {
-                shareChunk.errorCord = 1;
+                shareChunk.errorCord = ErrorManager.FileNotFound;
             }
             // I/Oストリームの実行時エラー
             catch (IOException ex)
             {
                 CheckIOExceptionError(ex);
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             // 分離ストレージ クォータの一部としてストレージの内部ドライブへの書き込み ファイルを試みたときにスローされる例外です。
             catch (System.IO.IsolatedStorage.IsolatedStorageException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
             // 型変換エラー
             catch (InvalidCastException)
             {
-                shareChunk.errorCord = 128;
+                shareChunk.errorCord = ErrorManager.IOError;
             }
         }
         //------------------------------------------------------------------------------
