@@ -29,8 +29,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                shareChunk.fftSettingsChunk.AnalysisPoint;
 
             String analysisType = "";
-            FileStream mFileStream = null;
-            StreamWriter mStreamWriter = null;
+            FileStream fileStream = null;
+            StreamWriter streamWriter = null;
             UInt16 sourceNumber = 0;
             UInt16 responseNumber = 0;
             String sourceUnit = "";
@@ -862,12 +862,12 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             mCreateFileList.Add(fileName);
                             // FileMode.Create truncates an existing file, which is why the
                             // overwrite check must come first.
-                            mFileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
+                            fileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
                             // UTF8Encoding(true) writes a byte-order mark at the start of the
                             // file.
-                            mStreamWriter = new StreamWriter(mFileStream, new UTF8Encoding(true));
+                            streamWriter = new StreamWriter(fileStream, new UTF8Encoding(true));
 
-                            mStreamWriter.WriteLine("[Common Settings]");
+                            streamWriter.WriteLine("[Common Settings]");
 
                             // In Repeat trigger mode no start time is written, but the "Start
                             // Time" key line still appears so the header layout stays the same.
@@ -883,25 +883,25 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     // tenths of a second.
                                     StartTime = StartTime.Replace(".", mSettings.OutputSetting_OutputFileFormatDecimalDelimiter);
                                 }
-                                mStreamWriter.WriteLine("Start Time" + fileFormatDelimiter + StartTime);
+                                streamWriter.WriteLine("Start Time" + fileFormatDelimiter + StartTime);
                             }
                             else
                             {
-                                mStreamWriter.WriteLine("Start Time" + fileFormatDelimiter);
+                                streamWriter.WriteLine("Start Time" + fileFormatDelimiter);
                             }
 
-                            mStreamWriter.WriteLine("");
+                            streamWriter.WriteLine("");
 
-                            mStreamWriter.WriteLine("[Output Setting]");
-                            mStreamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
-                            mStreamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
-                            mStreamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
-                            mStreamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
-                            mStreamWriter.WriteLine("");
+                            streamWriter.WriteLine("[Output Setting]");
+                            streamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
+                            streamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
+                            streamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
+                            streamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
+                            streamWriter.WriteLine("");
 
-                            mStreamWriter.WriteLine("[Data]");
-                            mStreamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.real.OverloadToString());
-                            mStreamWriter.WriteLine("");
+                            streamWriter.WriteLine("[Data]");
+                            streamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.real.OverloadToString());
+                            streamWriter.WriteLine("");
 
                             // Only the power spectrum gets OA and POA rows. Coherence goes
                             // straight to the line data.
@@ -957,15 +957,15 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     valuePOA = Double.MinValue;
                                 }
 
-                                mStreamWriter.WriteLine("OA" + fileFormatDelimiter + dataValueTitle);
-                                mStreamWriter.WriteLine(fileFormatDelimiter + (IsInvalidValue(valueOA) ? invalidText : valueOA.ToString(dataValuePattern, cultureInfo)));
+                                streamWriter.WriteLine("OA" + fileFormatDelimiter + dataValueTitle);
+                                streamWriter.WriteLine(fileFormatDelimiter + (IsInvalidValue(valueOA) ? invalidText : valueOA.ToString(dataValuePattern, cultureInfo)));
 
-                                mStreamWriter.WriteLine("POA" + fileFormatDelimiter + dataValueTitle);
-                                mStreamWriter.WriteLine(fileFormatDelimiter + (IsInvalidValue(valuePOA) ? invalidText : valuePOA.ToString(dataValuePattern, cultureInfo)));
+                                streamWriter.WriteLine("POA" + fileFormatDelimiter + dataValueTitle);
+                                streamWriter.WriteLine(fileFormatDelimiter + (IsInvalidValue(valuePOA) ? invalidText : valuePOA.ToString(dataValuePattern, cultureInfo)));
                             }
 
-                            mStreamWriter.WriteLine("Line Data");
-                            mStreamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
+                            streamWriter.WriteLine("Line Data");
+                            streamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
 
                             if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 0)
                             {
@@ -976,7 +976,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     double valueRe = convertPowerSpectrum(ref shareChunk, fftData.real.FftFrameReData[i], (deltaTime * i));
                                     // Frequencies keep at least one and at most eight decimals,
                                     // formatted with cultureInfo.
-                                    mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                    streamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
                                 }
                             }
                             else if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 2)
@@ -984,13 +984,13 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                 for (int i = 0; i < lineCount; i++)
                                 {
                                     double valueRe = convertCoherence(ref shareChunk, fftData.real.FftFrameReData[i]);
-                                    mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                    streamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
                                 }
                             }
 
                             // The flush happens inside the try, so a write failure is caught here
                             // rather than surfacing only at close time.
-                            mStreamWriter.Flush();
+                            streamWriter.Flush();
 
                         }
                         catch (UnauthorizedAccessException)
@@ -1026,8 +1026,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         finally
                         {
                             // The writer is closed before the stream it wraps.
-                            CloseQuietly(mStreamWriter);
-                            CloseQuietly(mFileStream);
+                            CloseQuietly(streamWriter);
+                            CloseQuietly(fileStream);
                         }
 
                         break;
@@ -1073,24 +1073,24 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             try
                             {
                                 mCreateFileList.Add(fileName);
-                                mFileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
-                                mStreamWriter = new StreamWriter(mFileStream, new UTF8Encoding(true));
+                                fileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
+                                streamWriter = new StreamWriter(fileStream, new UTF8Encoding(true));
 
                                 // Amplitude files have no "[Common Settings]" section, unlike the
                                 // power spectrum and coherence file.
-                                mStreamWriter.WriteLine("[Output Setting]");
-                                mStreamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
-                                mStreamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
-                                mStreamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
-                                mStreamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
-                                mStreamWriter.WriteLine("");
+                                streamWriter.WriteLine("[Output Setting]");
+                                streamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
+                                streamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
+                                streamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
+                                streamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
+                                streamWriter.WriteLine("");
 
-                                mStreamWriter.WriteLine("[Data]");
-                                mStreamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
-                                mStreamWriter.WriteLine("");
+                                streamWriter.WriteLine("[Data]");
+                                streamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
+                                streamWriter.WriteLine("");
 
-                                mStreamWriter.WriteLine("Line Data");
-                                mStreamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
+                                streamWriter.WriteLine("Line Data");
+                                streamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
 
                                 if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 1)
                                 {
@@ -1099,7 +1099,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                         // Amplitude files read the magnitude array, not the real array
                                         // used in case 1.
                                         double valueRe = convertCrossSpectrum(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i], (deltaTime * i));
-                                        mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                        streamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
                                     }
                                 }
                                 else if (shareChunk.fftSettingsChunk.FileFormatAnalysisType == 3)
@@ -1107,11 +1107,11 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                                     for (int i = 0; i < lineCount; i++)
                                     {
                                         double valueRe = convertTransferFunction(ref shareChunk, fftData.amplitudePhase.FftFrameMagData[i]);
-                                        mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                        streamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
                                     }
                                 }
 
-                                mStreamWriter.Flush();
+                                streamWriter.Flush();
 
                             }
                             catch (UnauthorizedAccessException)
@@ -1141,8 +1141,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                             }
                             finally
                             {
-                                CloseQuietly(mStreamWriter);
-                                CloseQuietly(mFileStream);
+                                CloseQuietly(streamWriter);
+                                CloseQuietly(fileStream);
                             }
                         }
 
@@ -1190,37 +1190,37 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // Both references are cleared, so a failure while opening the phase file
                         // does not make the finally block close the amplitude file's writer and
                         // stream a second time.
-                        mStreamWriter = null;
-                        mFileStream = null;
+                        streamWriter = null;
+                        fileStream = null;
 
                         try
                         {
                             mCreateFileList.Add(fileName);
-                            mFileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
-                            mStreamWriter = new StreamWriter(mFileStream, new UTF8Encoding(true));
+                            fileStream = new FileStream(shareChunk.convertSaveFolder + "\\" + fileName, FileMode.Create, FileAccess.Write);
+                            streamWriter = new StreamWriter(fileStream, new UTF8Encoding(true));
 
-                            mStreamWriter.WriteLine("[Output Setting]");
-                            mStreamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
-                            mStreamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
-                            mStreamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
-                            mStreamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
-                            mStreamWriter.WriteLine("");
+                            streamWriter.WriteLine("[Output Setting]");
+                            streamWriter.WriteLine("Analysis Type" + fileFormatDelimiter + analysisType);
+                            streamWriter.WriteLine("Unit" + fileFormatDelimiter + (mSettings.FTSetting_Unit == 0 ? "V" : "EU"));
+                            streamWriter.WriteLine("Power/Amplitude" + fileFormatDelimiter + (mSettings.FTSetting_AmplitudeType == 0 ? "Power" : "Amplitude"));
+                            streamWriter.WriteLine("Peak/RMS" + fileFormatDelimiter + (mSettings.FTSetting_Dimension == 0 ? "Peak" : "RMS"));
+                            streamWriter.WriteLine("");
 
-                            mStreamWriter.WriteLine("[Data]");
-                            mStreamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
-                            mStreamWriter.WriteLine("");
+                            streamWriter.WriteLine("[Data]");
+                            streamWriter.WriteLine("Over" + fileFormatDelimiter + fftData.amplitudePhase.OverloadToString());
+                            streamWriter.WriteLine("");
 
-                            mStreamWriter.WriteLine("Line Data");
-                            mStreamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
+                            streamWriter.WriteLine("Line Data");
+                            streamWriter.WriteLine("Frequency(Hz)" + fileFormatDelimiter + dataValueUnit);
 
                             for (int i = 0; i < lineCount; i++)
                             {
                                 // Phase values are written as stored, with no unit conversion.
                                 double valueRe = (double)fftData.amplitudePhase.FftFramePhsData[i];
-                                mStreamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
+                                streamWriter.WriteLine((deltaTime * i).ToString("0.0#######", cultureInfo) + fileFormatDelimiter + (IsInvalidValue(valueRe) ? invalidText : valueRe.ToString(dataValuePattern, cultureInfo)));
                             }
 
-                            mStreamWriter.Flush();
+                            streamWriter.Flush();
                         }
                         catch (UnauthorizedAccessException)
                         {
@@ -1249,8 +1249,8 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         }
                         finally
                         {
-                            CloseQuietly(mStreamWriter);
-                            CloseQuietly(mFileStream);
+                            CloseQuietly(streamWriter);
+                            CloseQuietly(fileStream);
                         }
 
                         break;
