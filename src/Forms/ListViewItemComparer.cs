@@ -35,23 +35,23 @@ namespace SA_A1_FileConverter.Forms
             {
                 return 0;
             }
-            int num = 0;
-            ListViewItem item = (ListViewItem) x;
-            ListViewItem item2 = (ListViewItem) y;
+            int result = 0;
+            ListViewItem itemX = (ListViewItem) x;
+            ListViewItem itemY = (ListViewItem) y;
             // Column -1 sorts by check state, with checked items first when ascending.
             if (this._column == -1)
             {
-                if (item.Checked == item2.Checked)
+                if (itemX.Checked == itemY.Checked)
                 {
-                    num = 0;
+                    result = 0;
                 }
-                else if (item.Checked)
+                else if (itemX.Checked)
                 {
-                    num = -1;
+                    result = -1;
                 }
-                else if (item2.Checked)
+                else if (itemY.Checked)
                 {
-                    num = 1;
+                    result = 1;
                 }
             }
             else
@@ -65,26 +65,26 @@ namespace SA_A1_FileConverter.Forms
                 switch (this._mode)
                 {
                     case ComparerMode.String:
-                        num = string.Compare(item.SubItems[this._column].Text, item2.SubItems[this._column].Text);
+                        result = string.Compare(itemX.SubItems[this._column].Text, itemY.SubItems[this._column].Text);
                         break;
 
                     case ComparerMode.Integer:
                         // Empty or non-numeric text throws FormatException out of the sort. An
-                        // item with fewer subitems than the column index throws as well.
-                        num = int.Parse(item.SubItems[this._column].Text).CompareTo(int.Parse(item2.SubItems[this._column].Text));
+                        // itemX with fewer subitems than the column index throws as well.
+                        result = int.Parse(itemX.SubItems[this._column].Text).CompareTo(int.Parse(itemY.SubItems[this._column].Text));
                         break;
 
                     case ComparerMode.DateTime:
                         // Parses with the current culture's date format.
-                        num = DateTime.Compare(DateTime.Parse(item.SubItems[this._column].Text), DateTime.Parse(item2.SubItems[this._column].Text));
+                        result = DateTime.Compare(DateTime.Parse(itemX.SubItems[this._column].Text), DateTime.Parse(itemY.SubItems[this._column].Text));
                         break;
                 }
             }
             if (this._order == SortOrder.Descending)
             {
-                num = -num;
+                result = -result;
             }
-            return num;
+            return result;
         }
 
         public int Column

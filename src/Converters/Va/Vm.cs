@@ -99,20 +99,20 @@ namespace SA_A1_FileConverter.Converters.Va
 		/// </summary>
 		public VmLogicalChSettings[] GetVmLogicalChSettings(ref BinaryReader binaryReader, int totalEnabledChannels)
 		{
-			VmLogicalChSettings[] array = new VmLogicalChSettings[totalEnabledChannels];
+			VmLogicalChSettings[] settings = new VmLogicalChSettings[totalEnabledChannels];
 			for (int i = 0; i < totalEnabledChannels; i++)
 			{
-				array[i] = new VmLogicalChSettings();
-				array[i].ChxTimeConstant = binaryReader.ReadInt16();
-				array[i].ChxTargetAnalysisType = binaryReader.ReadInt16();
-				array[i].ChxThresholdType = binaryReader.ReadInt16();
-				array[i].ChxThresholdValue1 = binaryReader.ReadDouble();
-				array[i].ChxThresholdColor1 = binaryReader.ReadInt32();
-				array[i].ChxThresholdValue2 = binaryReader.ReadDouble();
-				array[i].ChxThresholdColor2 = binaryReader.ReadInt32();
-				array[i].Reserved = binaryReader.ReadBytes(24);
+				settings[i] = new VmLogicalChSettings();
+				settings[i].ChxTimeConstant = binaryReader.ReadInt16();
+				settings[i].ChxTargetAnalysisType = binaryReader.ReadInt16();
+				settings[i].ChxThresholdType = binaryReader.ReadInt16();
+				settings[i].ChxThresholdValue1 = binaryReader.ReadDouble();
+				settings[i].ChxThresholdColor1 = binaryReader.ReadInt32();
+				settings[i].ChxThresholdValue2 = binaryReader.ReadDouble();
+				settings[i].ChxThresholdColor2 = binaryReader.ReadInt32();
+				settings[i].Reserved = binaryReader.ReadBytes(24);
 			}
-			return array;
+			return settings;
 		}
 		/// <summary>
 		/// Skips the padding body in blocks of at most 4096 bytes. A stream that ends early stops
@@ -164,25 +164,25 @@ namespace SA_A1_FileConverter.Converters.Va
 					vmData.VmDataShare = new VmDataShare();
 					vmData.VmDataShare.ChunkId = binaryReader.ReadBytes(4);
 					vmData.VmDataShare.ChunkSize = binaryReader.ReadUInt32();
-					int num = 0;
+					int sampleCount = 0;
 					if (!InvalidValue.IsInvalid(shareChunk.commonShareChunk.ActualRecordTime))
 					{
 						// The sample count is the record time divided by 100 ms, truncated; for
 						// example, 12345 gives 123 samples.
-						num = (int)(shareChunk.commonShareChunk.ActualRecordTime / 100L);
+						sampleCount = (int)(shareChunk.commonShareChunk.ActualRecordTime / 100L);
 					}
 					else
 					{
-						num = 1;
+						sampleCount = 1;
 					}
 					// Data type 3 always holds a single sample, whatever record time is stored.
 					if (shareChunk.commonShareChunk.DataType == 3)
 					{
-						num = 1;
+						sampleCount = 1;
 					}
-					vmData.VmDataPerSample = new VmDataPerSample[num];
-					vmData.VmDataPerSamplePerCh = new VmDataPerSamplePerCh[num][];
-					for (int i = 0; i < num; i++)
+					vmData.VmDataPerSample = new VmDataPerSample[sampleCount];
+					vmData.VmDataPerSamplePerCh = new VmDataPerSamplePerCh[sampleCount][];
+					for (int i = 0; i < sampleCount; i++)
 					{
 						vmData.VmDataPerSample[i] = new VmDataPerSample();
 						vmData.VmDataPerSample[i].InvalidSample = binaryReader.ReadInt16();
