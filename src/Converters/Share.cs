@@ -336,12 +336,9 @@ namespace SA_A1_FileConverter.Converters
                     RT rt = new RT();
 
                     // オクターブ解析結果情報
-                    shareChunk.octaveSettingChunk = new OctaveSettingChunk();
-                    // The object created just above is replaced by the one the reader returns.
                     shareChunk.octaveSettingChunk = rt.getRTOctaveShareSetting(reader);
 
                     // オクターブ解析測定条件情報
-                    shareChunk.octaveChannelSettingChunk = new OctaveChannelSettingChunk[shareChunk.commonShareChunk.TotalEnabledChannels];
                     // Channel settings are read only for enabled channels. This is why
                     // triggerLevelLpBandToString indexes them by a count of measure-enabled
                     // channels rather than by the channel number.
@@ -349,7 +346,6 @@ namespace SA_A1_FileConverter.Converters
                     shareChunk.shareChunkByteSize += shareChunk.octaveSettingChunk.ChunkSize + 8; // Byte位置
 
                     // PAddingチャンク
-                    shareChunk.paddingChunk = new PaddingChunk();
                     shareChunk.paddingChunk = rt.getRTpaddingChunk(reader);
                     shareChunk.shareChunkByteSize += shareChunk.paddingChunk.ChunkSize + 8; // Byte位置
                 }
@@ -363,7 +359,6 @@ namespace SA_A1_FileConverter.Converters
                     // Logical channel records are not added to the offset, so they are assumed to
                     // lie inside the preceding chunk sizes.
                     shareChunk.vmLogicalChSettings = vm.GetVmLogicalChSettings(ref reader, shareChunk.commonShareChunk.TotalEnabledChannels);
-                    shareChunk.padding = new Padding();
                     shareChunk.padding = vm.GetPadding(ref reader);
                     shareChunk.shareChunkByteSize += shareChunk.padding.ChunkSize + 8; // Byte位置
                 }
@@ -374,7 +369,6 @@ namespace SA_A1_FileConverter.Converters
                     shareChunk.shareChunkByteSize += shareChunk.tachoSettings.ChunkSize + 8; // Byte位置
                     shareChunk.vaFttSettings = vaFft.GetVaFftSetting(ref reader);
                     shareChunk.shareChunkByteSize += shareChunk.vaFttSettings.ChunkSize + 8; // Byte位置
-                    shareChunk.padding = new Padding();
                     shareChunk.padding = vaFft.GetPadding(ref reader);
                     shareChunk.shareChunkByteSize += shareChunk.padding.ChunkSize + 8; // Byte位置
                 }
@@ -383,12 +377,10 @@ namespace SA_A1_FileConverter.Converters
                     FftShare fft = new FftShare();
 
                     // FFT解析条件情報
-                    shareChunk.fftSettingsChunk = new FftSettingsChunk();
                     shareChunk.fftSettingsChunk = fft.getFFTSetting(ref reader);
                     shareChunk.shareChunkByteSize += shareChunk.fftSettingsChunk.ChunkSize + 8; // Byte位置
 
                     // PAddingチャンク
-                    shareChunk.fftPaddingChunk = new FftPaddingChunk();
                     shareChunk.fftPaddingChunk = fft.getFFTPadding(ref reader);
                     shareChunk.shareChunkByteSize += shareChunk.fftPaddingChunk.ChunkSize + 8; // Byte位置
                 }
