@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Text;
 using SA_A1_FileConverter.Converters;
+using SA_A1_FileConverter.Converters.Util;
 
 namespace SA_A1_FileConverter.Forms
 {
@@ -53,7 +54,7 @@ namespace SA_A1_FileConverter.Forms
             // 登録したデバイスのチェック。
             if (mAddCount > 0)
             {
-                bool RichFlag = true;
+                bool RingFlag = true;
                 bool FftFlag = true;
                 bool VMFlag = true;
                 // 読んだファイルを何種類か判別する。
@@ -62,7 +63,7 @@ namespace SA_A1_FileConverter.Forms
                     // リングファイルなら
                     if (this.listViewConverterFile.Items[i].SubItems[3].Text.IndexOf("RT") >= 0)
                     {
-                        RichFlag = false;
+                        RingFlag = false;
                     }
                     // FFTファイルなら
                     else if (this.listViewConverterFile.Items[i].SubItems[3].Text.IndexOf("FT") >= 0)
@@ -76,24 +77,24 @@ namespace SA_A1_FileConverter.Forms
                     }
 
                     // リングとFFTが含まれていたら終了
-                    if (RichFlag == false && FftFlag == false)
+                    if (RingFlag == false && FftFlag == false)
                     {
                         break;
                     }
                 }
                 // The tab switches only for the exact combinations tested here; any other mix
                 // leaves the current tab selected.
-                if (RichFlag == false && FftFlag == true && VMFlag == true)
+                if (RingFlag == false && FftFlag == true && VMFlag == true)
                 {
                     // リングタブを表示
                     this.tabControlSettings.SelectedIndex = 0;
                 }
-                else if (RichFlag == true && FftFlag == false && VMFlag == true)
+                else if (RingFlag == true && FftFlag == false && VMFlag == true)
                 {
                     // FFTタブを表示
                     this.tabControlSettings.SelectedIndex = 1;
                 }
-                else if (RichFlag == true && FftFlag == true && VMFlag == false)
+                else if (RingFlag == true && FftFlag == true && VMFlag == false)
                 {
                     // 振動コントロールタブを表示
                     this.tabControlSettings.SelectedIndex = 2;
@@ -336,11 +337,11 @@ namespace SA_A1_FileConverter.Forms
                 // The list is capped at 3000 entries, counting both the items present before this
                 // run and those added by it. Hitting the cap stops the whole scan after one
                 // message.
-                if (mListViewItemCount + mAddCount >= 3000)
+                if (mListViewItemCount + mAddCount >= Constant.CONVERT_FILE_LIMIT)
                 {
                     ShowMessageBox(this,
                                    String.Format(Properties.Resources.ErrorMessage_ConvertFileListViewLimit,
-                                              3000u),
+                                              Constant.CONVERT_FILE_LIMIT),
                                    Properties.Resources.MessageBoxTitle_Error,
                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -818,7 +819,7 @@ namespace SA_A1_FileConverter.Forms
                 listViewConverterFile.BeginUpdate();
             }
             // アイテム数３０００いじょうは追加しない。
-            if (mListViewItemCount + mAddCount >= 3000)
+            if (mListViewItemCount + mAddCount >= Constant.CONVERT_FILE_LIMIT)
             {
                 return;
             }

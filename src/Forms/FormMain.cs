@@ -847,9 +847,9 @@ namespace SA_A1_FileConverter.Forms
         {
             // The list is capped at 3000 items. The check is made only against the current count
             // before reading, so a single batch can still add items past the cap.
-            if (3000 <= listViewConverterFile.Items.Count)
+            if (Constant.CONVERT_FILE_LIMIT <= listViewConverterFile.Items.Count)
             {
-                string message = String.Format(Resources.ErrorMessage_ConvertFileListViewLimit, 3000);
+                string message = String.Format(Resources.ErrorMessage_ConvertFileListViewLimit, Constant.CONVERT_FILE_LIMIT);
                 MessageBox.Show(this, message,
                                 Resources.MessageBoxTitle_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
