@@ -3,6 +3,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using SA_A1_FileConverter.Converters.Ft;
 using SA_A1_FileConverter.Converters.Rt;
+using SA_A1_FileConverter.Converters.Util;
 using SA_A1_FileConverter.Converters.Va;
 
 namespace SA_A1_FileConverter.Converters 
@@ -134,7 +135,7 @@ namespace SA_A1_FileConverter.Converters
                 // RT name from ever applying to them.
                 isA2 = true;
             }
-            else if (Regex.IsMatch(Path.GetFileName(readFilePath), @"(^RT_[0-9]{8}_[0-9]{6}.bin$)"))
+            else if (Regex.IsMatch(Path.GetFileName(readFilePath), Constant.REGULAR_PATTERN_RECALC))
             {   // RT_20220509_103821.bin
                 // For the short RT name, the project folder sits one level closer to the file than
                 // it does for the longer names, which use 4.

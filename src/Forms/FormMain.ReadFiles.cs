@@ -424,11 +424,11 @@ namespace SA_A1_FileConverter.Forms
             string fileName = Path.GetFileName(filePath);
 
             //読み込むファイルが対象のファイルかどうかのチェック
-            if (!Regex.IsMatch(fileName, @"(^RT_(Long|Short)_[a-zA-Z][0-9]-[0-9]{2}_[0-9]{8}_[0-9]{6}_[0-9]{4}.bin$)") &&
-                !Regex.IsMatch(fileName, @"(^FT_(PWS|COH|CRS|TRF)_([0-9]ch|[0-9]-[0-9])_[a-zA-Z][0-9]-[0-9]{2}_[0-9]{8}_[0-9]{6}_[0-9]{4}.bin$|^FT_(PWS|COH|CRS|TRF)_([0-9]ch|[0-9]-[0-9])_[a-zA-Z][0-9]-[0-9]{2}_[0-9]{8}_[0-9]{6}.bin$)") &&
-                !Regex.IsMatch(fileName, @"(^VM_(INST|AVE|AUTO)_(B4|B2)-[0-9]{2}_[0-9]{8}_[0-9]{6}_[0-9]{4}.bin$|^VM_(INST|AVE|AUTO)_(B4|B2)-[0-9]{2}_[0-9]{8}_[0-9]{6}.bin$)") &&
-                !Regex.IsMatch(fileName, @"(^VA_FT_(INST|AVE)_([0-9]ch)_(B4|B2)-[0-9]{2}_[0-9]{8}_[0-9]{6}.bin$)") &&
-                !Regex.IsMatch(fileName, @"(^RT_[0-9]{8}_[0-9]{6}.bin$)"))
+            if (!Regex.IsMatch(fileName, Constant.RT_PATTERN) &&
+                !Regex.IsMatch(fileName, Constant.FT_PATTERN) &&
+                !Regex.IsMatch(fileName, Constant.VM_PATTERN) &&
+                !Regex.IsMatch(fileName, Constant.VA_FT_PATTERN) &&
+                !Regex.IsMatch(fileName, Constant.REGULAR_PATTERN_RECALC))
             {
                 // 対象ファイルではなかった
                 mNotApplicableCount++;

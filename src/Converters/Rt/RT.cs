@@ -3,6 +3,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using SA_A1_FileConverter.Converters;
 using SA_A1_FileConverter.Converters.Common;
+using SA_A1_FileConverter.Converters.Util;
 
 namespace SA_A1_FileConverter.Converters.Rt
 {
@@ -168,7 +169,7 @@ namespace SA_A1_FileConverter.Converters.Rt
             // A file name of the form RT_ followed by an eight-digit group, an underscore, a
             // six-digit group and .bin returns null before the file is opened, and errorCord is
             // left unchanged.
-            if (Regex.IsMatch(fileName, "(^RT_[0-9]{8}_[0-9]{6}.bin$)") )
+            if (Regex.IsMatch(fileName, Constant.REGULAR_PATTERN_RECALC) )
             {
                 return null;
             }

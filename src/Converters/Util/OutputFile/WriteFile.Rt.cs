@@ -23,7 +23,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
 
             // Only real-time logs named RT_ plus 8 digits, underscore, 6 digits and ".bin" are
             // copied as text. Every other recording gets a settings header followed by the data.
-            if (Regex.IsMatch(Path.GetFileName(shareChunk.filePath), @"(^RT_[0-9]{8}_[0-9]{6}.bin$)"))
+            if (Regex.IsMatch(Path.GetFileName(shareChunk.filePath), Constant.REGULAR_PATTERN_RECALC))
             {
                 if (!File.Exists(shareChunk.filePath))
                 {
