@@ -179,7 +179,7 @@ namespace SA_A1_FileConverter.Converters
                 shareChunk.commonChannelChunk[0] = new CommonChannelChunk();
                 shareChunk.commonChannelChunk[0].ChxEnabled = 0;
                 shareChunk.octaveSettingChunk = new OctaveSettingChunk();
-                shareChunk.octaveSettingChunk.DataType = -9999;
+                shareChunk.octaveSettingChunk.DataType = Constant.DATA_TYPE_RECLAC;
                 return shareChunk;
             }
 

@@ -571,7 +571,7 @@ namespace SA_A1_FileConverter.Forms
             {
                 // Only ring files with DataType 0 and a serial number of 597 or more are
                 // considered for the timestamp repair.
-                if (shareChunk.octaveSettingChunk.DataType == 0
+                if (shareChunk.octaveSettingChunk.DataType == Constant.DATA_TYPE_TSHORT
                     && shareChunk.commonShareChunk.FileSerialNumber >= 597)
                 {
                     string[] splitName = shareChunk.fileName.Split('_');
@@ -844,7 +844,7 @@ namespace SA_A1_FileConverter.Forms
             if (0 <= shareChunk.typeChunk.FileTypeToString().IndexOf("RT"))
             {
                 //ＦＳ２０３Ｒリングの場合はＢ４　Ｂ２帯域で区別する。
-                if (shareChunk.octaveSettingChunk.DataType == -9999)
+                if (shareChunk.octaveSettingChunk.DataType == Constant.DATA_TYPE_RECLAC)
                 {
                     mListItems[count++] = "";
                     mListItems[count++] = shareChunk.projectName;
@@ -940,7 +940,7 @@ namespace SA_A1_FileConverter.Forms
                 {
                     // Column 8 must hold text in bfFormat. ParseExact throws on an empty or
                     // differently formatted cell, so rows with empty times are skipped.
-                    if (shareChunk.octaveSettingChunk.DataType != -9999)
+                    if (shareChunk.octaveSettingChunk.DataType != Constant.DATA_TYPE_RECLAC)
                     {
                         this.listViewConverterFile.Items[i].SubItems[8].Text = DateTime.ParseExact(this.listViewConverterFile.Items[i].SubItems[8].Text, bfFormat, null).ToString(afFormat);
                     }

@@ -94,13 +94,13 @@ namespace SA_A1_FileConverter.Converters.Rt
             string ret = "";
             switch (DataType)
             {
-                case -9999:
+                case Constant.DATA_TYPE_RECLAC:
                     ret = Properties.Resources.DataType_ReCalc;
                     break;
-                case 0:
+                case Constant.DATA_TYPE_TSHORT:
                     ret = Properties.Resources.DataType_Tshort;
                     break;
-                case 1:
+                case Constant.DATA_TYPE_TLONG:
                     ret = Properties.Resources.DataType_Tlong;
                     break;
                 default:

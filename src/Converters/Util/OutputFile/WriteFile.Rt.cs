@@ -255,12 +255,12 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
             {
                 //Rt個別設定書き込み
                 sw.WriteLine("[Band Analysis Settings]");
-                if (shareChunk.octaveSettingChunk.DataType == 0)
+                if (shareChunk.octaveSettingChunk.DataType == Constant.DATA_TYPE_TSHORT)
                 {
                     sw.WriteLine("Store Interval=" + shareChunk.octaveSettingChunk.StoreIntervalToString());
                     sw.WriteLine("Calculation Interval=");
                 }
-                else if (shareChunk.octaveSettingChunk.DataType == 1)
+                else if (shareChunk.octaveSettingChunk.DataType == Constant.DATA_TYPE_TLONG)
                 {
                     sw.WriteLine("Store Interval=");
                     // The interval is stored in milliseconds. Integer division drops the
