@@ -66,14 +66,13 @@ namespace SA_A1_FileConverter.Forms
             // None, which getIconImage rejects, so the caller must set one of the four supported
             // icons.
             this.pictureBox1.Image = this.getIconImage(this.Icon, this.pictureBox1.Width, this.pictureBox1.Height);
-            // The buttons sit in three slots on one row: x = 185, 273 and 361 (0xb9, 0x111,
-            // 0x169). The slots are 88 apart, which is the 82-pixel button width plus a 6-pixel
-            // gap. A single button is always moved to the rightmost slot. Buttons that a case does
-            // not hide stay visible.
+            // The buttons sit in three slots on one row: x = 185, 273 and 361. The slots are 88
+            // apart, which is the 82-pixel button width plus a 6-pixel gap. A single button is
+            // always moved to the rightmost slot. Buttons that a case does not hide stay visible.
             switch (this.Buttons)
             {
                 case MessageBoxButtons.OK:
-                    this.buttonOk.Location = new Point(0x169, 0x85);
+                    this.buttonOk.Location = new Point(361, 133);
                     this.buttonYes.Visible = false;
                     this.buttonSkip.Visible = false;
                     this.buttonCancel.Visible = false;
@@ -81,7 +80,7 @@ namespace SA_A1_FileConverter.Forms
                     return;
 
                 case MessageBoxButtons.Cancel:
-                    this.buttonCancel.Location = new Point(0x169, 0x85);
+                    this.buttonCancel.Location = new Point(361, 133);
                     this.buttonOk.Visible = false;
                     this.buttonYes.Visible = false;
                     this.buttonSkip.Visible = false;
@@ -89,7 +88,7 @@ namespace SA_A1_FileConverter.Forms
                     return;
 
                 case MessageBoxButtons.Yes:
-                    this.buttonYes.Location = new Point(0x169, 0x85);
+                    this.buttonYes.Location = new Point(361, 133);
                     this.buttonOk.Visible = false;
                     this.buttonCancel.Visible = false;
                     this.buttonSkip.Visible = false;
@@ -97,7 +96,7 @@ namespace SA_A1_FileConverter.Forms
                     return;
 
                 case MessageBoxButtons.No:
-                    this.buttonNo.Location = new Point(0x169, 0x85);
+                    this.buttonNo.Location = new Point(361, 133);
                     this.buttonOk.Visible = false;
                     this.buttonYes.Visible = false;
                     this.buttonCancel.Visible = false;
@@ -105,7 +104,7 @@ namespace SA_A1_FileConverter.Forms
                     return;
 
                 case MessageBoxButtons.Skip:
-                    this.buttonSkip.Location = new Point(0x169, 0x85);
+                    this.buttonSkip.Location = new Point(361, 133);
                     this.buttonOk.Visible = false;
                     this.buttonYes.Visible = false;
                     this.buttonCancel.Visible = false;
@@ -113,25 +112,25 @@ namespace SA_A1_FileConverter.Forms
                     return;
 
                 case MessageBoxButtons.OK_Cancel:
-                    this.buttonOk.Location = new Point(0x111, 0x85);
-                    this.buttonCancel.Location = new Point(0x169, 0x85);
+                    this.buttonOk.Location = new Point(273, 133);
+                    this.buttonCancel.Location = new Point(361, 133);
                     this.buttonYes.Visible = false;
                     this.buttonSkip.Visible = false;
                     this.buttonNo.Visible = false;
                     return;
 
                 case MessageBoxButtons.Yes_No:
-                    this.buttonYes.Location = new Point(0x111, 0x85);
-                    this.buttonNo.Location = new Point(0x169, 0x85);
+                    this.buttonYes.Location = new Point(273, 133);
+                    this.buttonNo.Location = new Point(361, 133);
                     this.buttonOk.Visible = false;
                     this.buttonSkip.Visible = false;
                     this.buttonCancel.Visible = false;
                     return;
 
                 case MessageBoxButtons.Yes_Skip_Cancel:
-                    this.buttonYes.Location = new Point(0xb9, 0x85);
-                    buttonSkip.Location = new Point(0x111, 0x85);
-                    buttonCancel.Location = new Point(0x169, 0x85);
+                    this.buttonYes.Location = new Point(185, 133);
+                    buttonSkip.Location = new Point(273, 133);
+                    buttonCancel.Location = new Point(361, 133);
                     this.buttonNo.Visible = false;
                     this.buttonOk.Visible = false;
                     return;
@@ -194,62 +193,62 @@ namespace SA_A1_FileConverter.Forms
             this.checkBox = new CheckBox();
             ((ISupportInitialize) this.pictureBox1).BeginInit();
             base.SuspendLayout();
-            this.pictureBox1.Location = new Point(20, 0x13);
+            this.pictureBox1.Location = new Point(20, 19);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0x20, 0x20);
+            this.pictureBox1.Size = new Size(32, 32);
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
-            this.msgLabel.Font = new Font("MS UI Gothic", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x80);
-            this.msgLabel.Location = new Point(60, 0x13);
+            this.msgLabel.Font = new Font("MS UI Gothic", 12f, FontStyle.Regular, GraphicsUnit.Point, 128);
+            this.msgLabel.Location = new Point(60, 19);
             this.msgLabel.Name = "msgLabel";
-            this.msgLabel.Size = new Size(0x17f, 0x54);
+            this.msgLabel.Size = new Size(383, 84);
             this.msgLabel.TabIndex = 1;
             this.msgLabel.Text = "メッセージ";
             this.buttonOk.DialogResult = DialogResult.OK;
-            this.buttonOk.Location = new Point(0x111, 0x85);
+            this.buttonOk.Location = new Point(273, 133);
             this.buttonOk.Name = "buttonOk";
-            this.buttonOk.Size = new Size(0x52, 0x1c);
+            this.buttonOk.Size = new Size(82, 28);
             this.buttonOk.TabIndex = 2;
             this.buttonOk.Text = "OK";
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonCancel.DialogResult = DialogResult.Cancel;
-            this.buttonCancel.Location = new Point(0x169, 0x85);
+            this.buttonCancel.Location = new Point(361, 133);
             this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new Size(0x52, 0x1c);
+            this.buttonCancel.Size = new Size(82, 28);
             this.buttonCancel.TabIndex = 3;
             this.buttonCancel.Text = "キャンセル";
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonYes.DialogResult = DialogResult.Yes;
-            this.buttonYes.Location = new Point(0xb9, 0x85);
+            this.buttonYes.Location = new Point(185, 133);
             this.buttonYes.Name = "buttonYes";
-            this.buttonYes.Size = new Size(0x52, 0x1c);
+            this.buttonYes.Size = new Size(82, 28);
             this.buttonYes.TabIndex = 4;
             this.buttonYes.Text = "はい";
             this.buttonYes.UseVisualStyleBackColor = true;
             this.buttonSkip.DialogResult = DialogResult.Ignore;
-            this.buttonSkip.Location = new Point(0x111, 0x85);
+            this.buttonSkip.Location = new Point(273, 133);
             this.buttonSkip.Name = "buttonSkip";
-            this.buttonSkip.Size = new Size(0x52, 0x1c);
+            this.buttonSkip.Size = new Size(82, 28);
             this.buttonSkip.TabIndex = 5;
             this.buttonSkip.Text = "スキップ";
             this.buttonSkip.UseVisualStyleBackColor = true;
             this.buttonNo.DialogResult = DialogResult.No;
-            this.buttonNo.Location = new Point(0x111, 0x85);
+            this.buttonNo.Location = new Point(273, 133);
             this.buttonNo.Name = "buttonNo";
-            this.buttonNo.Size = new Size(0x52, 0x1c);
+            this.buttonNo.Size = new Size(82, 28);
             this.buttonNo.TabIndex = 6;
             this.buttonNo.Text = "いいえ";
             this.buttonNo.UseVisualStyleBackColor = true;
-            this.checkBox.Location = new Point(20, 0x6a);
+            this.checkBox.Location = new Point(20, 106);
             this.checkBox.Name = "checkBox";
-            this.checkBox.Size = new Size(0x1a7, 0x10);
+            this.checkBox.Size = new Size(423, 16);
             this.checkBox.TabIndex = 7;
             this.checkBox.Text = "checkBox1";
             this.checkBox.UseVisualStyleBackColor = true;
             this.checkBox.CheckedChanged += new EventHandler(this.CheckBox_CheckedChanged);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x1c7, 0xad);
+            base.ClientSize = new Size(455, 173);
             base.Controls.Add(this.checkBox);
             base.Controls.Add(this.buttonNo);
             base.Controls.Add(this.buttonSkip);
