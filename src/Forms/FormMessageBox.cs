@@ -276,7 +276,7 @@ namespace SA_A1_FileConverter.Forms
 
         public string Message { get; set; }
 
-        public MessageBoxIcon Icon { get; set; }
+        public new MessageBoxIcon Icon { get; set; }
 
         /// <summary>
         /// Nested enum, separate from the Windows Forms one. Skip closes the dialog with

@@ -99,15 +99,15 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     OutputVaFtSetting(sw, shareChunk);
                     sw.Flush();
                 }
-                catch (UnauthorizedAccessException e)
+                catch (UnauthorizedAccessException)
                 {
                     shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
-                catch (DriveNotFoundException e)
+                catch (DriveNotFoundException)
                 {
                     shareChunk.errorCord = ErrorManager.FileAccessError;
                 }
-                catch (FileNotFoundException e)
+                catch (FileNotFoundException)
                 {
                     shareChunk.errorCord = ErrorManager.FileNotFound;
                 }
@@ -116,11 +116,11 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                     CheckIOExceptionError(e);
                     shareChunk.errorCord = ErrorManager.IOError;
                 }
-                catch (System.IO.IsolatedStorage.IsolatedStorageException e)
+                catch (System.IO.IsolatedStorage.IsolatedStorageException)
                 {
                     shareChunk.errorCord = ErrorManager.IOError;
                 }
-                catch (InvalidCastException e)
+                catch (InvalidCastException)
                 {
                     shareChunk.errorCord = ErrorManager.IOError;
                 }
