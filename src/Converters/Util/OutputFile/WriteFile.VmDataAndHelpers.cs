@@ -173,11 +173,11 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                 string path = null;
                 if (nameParts.Length == 5)
                 {
-                    path = string.Concat(new object[] { nameParts[2], "_", nameParts[3], "_", nameParts[4], "_VA_", nameParts[0] });
+                    path = nameParts[2] + "_" + nameParts[3] + "_" + nameParts[4] + "_VA_" + nameParts[0];
                 }
                 else
                 {
-                    path = string.Concat(new object[] { nameParts[2], "_", nameParts[3], "_", nameParts[4], "_", nameParts[5], "_VA_", nameParts[0] });
+                    path = nameParts[2] + "_" + nameParts[3] + "_" + nameParts[4] + "_" + nameParts[5] + "_VA_" + nameParts[0];
                 }
                 // The suffixes follow the selected quantities, so the same source file can produce
                 // separate files for different output choices.
@@ -282,18 +282,18 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         VaLogicalChSettings logicalSettings = shareChunk.vaLogicalChSettings[i];
                         if (this.mSettings.VAVMAccOutput)
                         {
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " ACC HPF", this.fileFormatDelimiter, logicalSettings.ChxAccHpfCutoffFrequencyToString() }));
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " ACC LPF", this.fileFormatDelimiter, logicalSettings.ChxAccLpfCutoffFrequencyToString() }));
+                            writer.WriteLine("Ch" + settingChNo + " ACC HPF" + this.fileFormatDelimiter + logicalSettings.ChxAccHpfCutoffFrequencyToString());
+                            writer.WriteLine("Ch" + settingChNo + " ACC LPF" + this.fileFormatDelimiter + logicalSettings.ChxAccLpfCutoffFrequencyToString());
                         }
                         if (this.mSettings.VAVMVelOutput)
                         {
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " VEL HPF", this.fileFormatDelimiter, logicalSettings.ChxVelHpfCutoffFrequencyToString() }));
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " VEL LPF", this.fileFormatDelimiter, logicalSettings.ChxVelLpfCutoffFrequencyToString() }));
+                            writer.WriteLine("Ch" + settingChNo + " VEL HPF" + this.fileFormatDelimiter + logicalSettings.ChxVelHpfCutoffFrequencyToString());
+                            writer.WriteLine("Ch" + settingChNo + " VEL LPF" + this.fileFormatDelimiter + logicalSettings.ChxVelLpfCutoffFrequencyToString());
                         }
                         if (this.mSettings.VAVMDispOutput)
                         {
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " DISP HPF", this.fileFormatDelimiter, logicalSettings.ChxDispHpfCutoffFrequencyToString() }));
-                            writer.WriteLine(string.Concat(new object[] { "Ch", settingChNo, " DISP LPF", this.fileFormatDelimiter, logicalSettings.ChxDispLpfCutoffFrequencyToString() }));
+                            writer.WriteLine("Ch" + settingChNo + " DISP HPF" + this.fileFormatDelimiter + logicalSettings.ChxDispHpfCutoffFrequencyToString());
+                            writer.WriteLine("Ch" + settingChNo + " DISP LPF" + this.fileFormatDelimiter + logicalSettings.ChxDispLpfCutoffFrequencyToString());
                         }
                     }
                 }
@@ -315,18 +315,18 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         // i is not used here. The header loop and the data loop follow the same
                         // rule.
                         VmLogicalChSettings thresholdSettings = shareChunk.vmLogicalChSettings[thresholdVmIndex];
-                        writer.WriteLine(string.Concat(new object[] { "Ch", thresholdChNo, " Thershold type", this.fileFormatDelimiter, ThresholdType.ValueOf(thresholdSettings.ChxThresholdType).Label }));
+                        writer.WriteLine("Ch" + thresholdChNo + " Thershold type" + this.fileFormatDelimiter + ThresholdType.ValueOf(thresholdSettings.ChxThresholdType).Label);
                         // When the type is Off, the threshold keys are still written, with empty
                         // values, so the set of keys stays fixed.
                         if (ThresholdType.ValueOf(thresholdSettings.ChxThresholdType).Value != ThresholdType.Off.Value)
                         {
-                            writer.WriteLine(string.Concat(new object[] { "Ch", thresholdChNo, " Thershold1", this.fileFormatDelimiter, thresholdSettings.ChxThresholdValue1.ToString(this.cultureInfo) }));
-                            writer.WriteLine(string.Concat(new object[] { "Ch", thresholdChNo, " Thershold2", this.fileFormatDelimiter, thresholdSettings.ChxThresholdValue2.ToString(this.cultureInfo) }));
+                            writer.WriteLine("Ch" + thresholdChNo + " Thershold1" + this.fileFormatDelimiter + thresholdSettings.ChxThresholdValue1.ToString(this.cultureInfo));
+                            writer.WriteLine("Ch" + thresholdChNo + " Thershold2" + this.fileFormatDelimiter + thresholdSettings.ChxThresholdValue2.ToString(this.cultureInfo));
                         }
                         else
                         {
-                            writer.WriteLine(string.Concat(new object[] { "Ch", thresholdChNo, " Thershold1", this.fileFormatDelimiter }));
-                            writer.WriteLine(string.Concat(new object[] { "Ch", thresholdChNo, " Thershold2", this.fileFormatDelimiter }));
+                            writer.WriteLine("Ch" + thresholdChNo + " Thershold1" + this.fileFormatDelimiter);
+                            writer.WriteLine("Ch" + thresholdChNo + " Thershold2" + this.fileFormatDelimiter);
                         }
                         thresholdVmIndex++;
                     }
@@ -423,7 +423,7 @@ namespace SA_A1_FileConverter.Converters.Util.OutputFile
                         VmLogicalChSettings headerSettings = shareChunk.vmLogicalChSettings[headerVmIndex];
                         if (this.mSettings.VAVMAccOutput)
                         {
-                            header = string.Concat(new object[] { header, this.fileFormatDelimiter, "Ch", headerChNo, " ACC", this.fileFormatDelimiter, "Ch", headerChNo, " ACC_Peak", this.fileFormatDelimiter, "Ch", headerChNo, " ACC_C_F" });
+                            header = header + this.fileFormatDelimiter + "Ch" + headerChNo + " ACC" + this.fileFormatDelimiter + "Ch" + headerChNo + " ACC_Peak" + this.fileFormatDelimiter + "Ch" + headerChNo + " ACC_C_F";
                         }
                         if (this.mSettings.VAVMVelOutput)
                         {
